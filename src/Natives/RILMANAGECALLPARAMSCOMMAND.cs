@@ -1,0 +1,22 @@
+namespace ValneTro.Natives
+{
+    /// <summary>
+    /// Values are not contiguous: 8 and 9 are absent, and MAX equals the highest value, 15.
+    /// </summary>
+    public enum RILMANAGECALLPARAMSCOMMAND : int
+    {
+        RIL_CALLCMD_RELEASEACTIVE_ACCEPTHELD = 2,
+        RIL_CALLCMD_RELEASECALL = 3,
+        RIL_CALLCMD_HOLDACTIVE_ACCEPTHELD = 4,
+        RIL_CALLCMD_HOLDALLBUTONE = 5,
+        RIL_CALLCMD_ADDHELDTOCONF = 6,
+        RIL_CALLCMD_ADDHELDTOCONF_DISCONNECT = 7,
+        RIL_CALLCMD_RELEASEPROCEEDING = 10,
+        RIL_CALLCMD_RELEASEALLCALLS = 11,
+        RIL_CALLCMD_RELEASEHELDCONFCALL = 12,
+        RIL_CALLCMD_ACCEPTINCOMINGCALL = 13,
+        RIL_CALLCMD_OFFERMEDIA = 14,
+        RIL_CALLCMD_ANSWERMEDIAOFFER = 15,
+        RIL_CALLCMD_MAX = 15
+    }
+}

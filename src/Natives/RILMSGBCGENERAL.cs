@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace ValneTro.Natives
+{
+    /// <summary>
+    /// Broadcast message layout; the fixed arrays must be allocated at exactly their SizeConst
+    /// length before marshalling out.
+    /// </summary>
+    public struct RILMSGBCGENERAL
+    {
+        public RILGEOSCOPE dwGeoScope;
+        public UInt32 dwMsgCode;
+        public UInt32 dwUpdateNumber;
+        public UInt32 dwID;
+        public UInt32 dwSerialNumber;
+        public RILMSGDCS rmdDataCoding;
+        public UInt32 dwTotalPages;
+        public UInt32 dwPageNumber;
+        public RILMSGBCGENERALWARNINGTYPE dwWarningType;
+        [MarshalAs(UnmanagedType.Bool)]
+        public bool bEmergencyUserAlert;
+        [MarshalAs(UnmanagedType.Bool)]
+        public bool bMessagePopup;
+        public RILSYSTEMTIME stSCReceiveTime;
+        /// <summary>
+        /// Exactly 43 bytes inline in the native struct.
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 43, ArraySubType = UnmanagedType.I1)]
+        public byte[] digSig;
+        /// <summary>
+        /// Count of meaningful bytes in rgbMsg; at most 512.
+        /// </summary>
+        public UInt32 cchMsgLength;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 512, ArraySubType = UnmanagedType.I1)]
+        public byte[] rgbMsg;
+    }
+}

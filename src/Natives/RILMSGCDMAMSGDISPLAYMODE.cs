@@ -1,0 +1,10 @@
+namespace ValneTro.Natives
+{
+    public enum RILMSGCDMAMSGDISPLAYMODE : int
+    {
+        RIL_MSGDISPLAYMODE_IMMEDIATE = 1,
+        RIL_MSGDISPLAYMODE_MOBILEDEFAULT = 2,
+        RIL_MSGDISPLAYMODE_USERDEFAULT = 3,
+        RIL_MSGDISPLAYMODE_MAX = 3
+    }
+}

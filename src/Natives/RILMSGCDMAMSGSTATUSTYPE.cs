@@ -1,0 +1,11 @@
+namespace ValneTro.Natives
+{
+    public enum RILMSGCDMAMSGSTATUSTYPE : int
+    {
+        RIL_MSGSTATUSTYPE_BEARERACK = 1,
+        RIL_MSGSTATUSTYPE_DELIVERYACK = 2,
+        RIL_MSGSTATUSTYPE_USERACK = 3,
+        RIL_MSGSTATUSTYPE_READACK = 4,
+        RIL_MSGSTATUSTYPE_MAX = 4
+    }
+}
