@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ValneTro.Natives;
+using OemCellularIF;
 using static ValneTro.Native.OemCellularIF;
 
 namespace ValneTro.Native
@@ -147,7 +147,7 @@ namespace ValneTro.Native
                 servingCell.CellInfoCDMA = RilToManagedCDMA(positionInfo.stTDSCDMAServingCellInfo);
             }
 
-            for (int i = 0; i < positionInfo.dwCntC2KMRL; i++)
+            for (int i = 0; i < positionInfo.dwCntTDSCDMAMRL; i++)
             {
                 ModemInfo neighbour = new ModemInfo();
                 neighbour.IsNeighbor = true;

@@ -95,7 +95,7 @@ namespace ValneTro.Native
         {
             // Context is the index passed in RequestModemInfo, so handlers can tell which channel
             // answered.
-            OnGotPositionInfo(new PositionInfoEventArgs() { PositionInfo = lpPositionInfo, Context = context });
+            OnGotPositionInfo(new PositionInfoEventArgs() { PositionInfo = lpPositionInfo, Context = context, Result = result });
         }
 
         public event EventHandler<PositionInfoEventArgs> GotPositionInfo;
