@@ -191,6 +191,17 @@ namespace ValneTro.Services {
             return conn.Table<CellDbRow>().Where(d => d.Uploaded == false).Take(100).ToList();
         }
 
+        /// <summary>
+        /// Marks the rows with the given ids as uploaded, all in one transaction.
+        /// </summary>
+        public void SetUploaded(List<int> ids) {
+            conn.RunInTransaction(() => {
+                foreach (var id in ids) {
+                    conn.Execute("UPDATE data SET Uploaded = 1 WHERE Id = ?", id);
+                }
+            });
+        }
+
         public int GetRowsToUploadCount() {
             return conn.Table<CellDbRow>().Where(d => d.Uploaded == false).Count();
         }

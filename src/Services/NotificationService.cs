@@ -58,6 +58,28 @@ namespace ValneTro.Services
         }
 
         /// <summary>
+        /// Stops the notification service: the modem handler comes off, and with disableVisibility
+        /// also the window's visibility handler (even after a Stop(false) has already stopped the
+        /// service); the "running" toasts are removed.
+        /// </summary>
+        public void Stop(bool disableVisibility = true)
+        {
+            if (IsRunning)
+            {
+                _ValneTro.Modem.ModemInfoGetEvent -= Modem_ModemInfoGetEvent;
+                IsRunning = false;
+            }
+
+            if (disableVisibility)
+            {
+                CoreWindow.GetForCurrentThread().VisibilityChanged -=
+                    NotificationService_VisibilityChanged;
+            }
+
+            ToastNotificationManager.History.RemoveGroup("running");
+        }
+
+        /// <summary>
         /// The toast is hidden while the window is visible. When the window is hidden, the toast
         /// resumes only if recording is on. Both calls pass false so the VisibilityChanged handler
         /// is not subscribed a second time.

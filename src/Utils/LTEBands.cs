@@ -4,57 +4,8 @@ using System;
 namespace ValneTro.Utils
 {
     /// <summary>
-    /// Band metadata attached to each LTE_BAND field, read back through reflection on the enum
-    /// member.
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Field)]
-    public class LTE_BAND_ATTR : Attribute
-    {
-        public int Band { get; set; }
-        public string RangeName { get; set; }
-        public CellFrequency.MODULATION_TYPE ModulationType { get; set; }
-        public int DlEarfcnBegin { get; set; }
-        public int DlEarfcnEnd { get; set; }
-        /// <summary>
-        /// Dl_Mhz holds the constructor's dl_FLow argument. In this table it is usually the
-        /// downlink-minus-uplink offset, not a base frequency: band 1 has 190 with an uplink of
-        /// 1920.
-        /// </summary>
-        public double Dl_Mhz { get; set; }
-        public int UlEarfcnBegin { get; set; }
-        /// <summary>
-        /// Ul_Mhz is the low uplink frequency in MHz at UlEarfcnBegin.
-        /// </summary>
-        public double Ul_Mhz { get; set; }
-
-        /// <summary>
-        /// LTE_BAND_ATTR
-        /// </summary>
-        /// <param name="band">Band</param>
-        /// <param name="name">Name</param>
-        /// <param name="modulationType">MOdulation type</param>
-        /// <param name="dl_EARFCN_Begin">DL_EARFCN</param>
-        /// <param name="dl_EARFCN_End">DL_EARFCN</param>
-        /// <param name="dl_FLow">DL_EARFCN FLOW</param>
-        /// <param name="ul_EARFCN_Begin">UL_EARFCN</param>
-        /// <param name="ul_FLow">UL_EARFCN FLOW</param>
-        public LTE_BAND_ATTR(int band, string name, CellFrequency.MODULATION_TYPE modulationType, int dl_EARFCN_Begin
-                              , int dl_EARFCN_End, double dl_FLow, int ul_EARFCN_Begin, double ul_FLow)
-        {
-            Band = band;
-            RangeName = name;
-            ModulationType = modulationType;
-            DlEarfcnBegin = dl_EARFCN_Begin;
-            DlEarfcnEnd = dl_EARFCN_End;
-            Dl_Mhz = dl_FLow;
-            UlEarfcnBegin = ul_EARFCN_Begin;
-            Ul_Mhz = ul_FLow;
-        }
-    }
-
-    /// <summary>
     /// The enum value is the list position, not the band number: LTE_BAND_17 follows LTE_BAND_14
-    /// with nothing between, so read the band number from the attribute's Band.
+    /// with nothing between, so read the band number from the attribute's bandNo.
     /// </summary>
     public enum LTE_BAND
     {

@@ -103,6 +103,36 @@ namespace ValneTro.ViewModels
 
             // Page Vars
             _neighbors = new CellCollection();
+
+            // Registered once, for the life of the view model; it toggles the handlers below.
+            CoreWindow.GetForCurrentThread().VisibilityChanged += MainPageViewModel_VisibilityChanged;
+        }
+
+        /// <summary>
+        /// Attaches (true) or detaches (false) the modem, locator and upload handlers. Each is
+        /// attached at most once: a call that asks for the current state does nothing.
+        /// </summary>
+        private void SetHandlers(bool register)
+        {
+            if (register == handlersRegistered)
+            {
+                return;
+            }
+            if (register)
+            {
+                ValneTroService.Instance.Modem.ModemInfoGetEvent += Modem_ModemInfoGetEvent;
+                LocationService.Instance.Locator.StatusChanged += Locator_StatusChanged;
+                LocationService.Instance.Locator.PositionChanged += Locator_PositionChanged;
+                LiveUploadService.Instance.UploadEvent += Instance_UploadEvent;
+            }
+            else
+            {
+                ValneTroService.Instance.Modem.ModemInfoGetEvent -= Modem_ModemInfoGetEvent;
+                LocationService.Instance.Locator.StatusChanged -= Locator_StatusChanged;
+                LocationService.Instance.Locator.PositionChanged -= Locator_PositionChanged;
+                LiveUploadService.Instance.UploadEvent -= Instance_UploadEvent;
+            }
+            handlersRegistered = register;
         }
 
         /// <summary>
