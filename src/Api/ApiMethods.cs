@@ -22,6 +22,21 @@ namespace ValneTro.Api
 	public class ApiMethods
 	{
 		/// <summary>
+		/// With VALNETRO_SERVER set (e.g. http://127.0.0.1:5080), its scheme, host and port replace
+		/// those of the given service address; path and query stay. Unset, the address is returned
+		/// as written.
+		/// </summary>
+		public static string ServiceAddress(string address)
+		{
+			string server = Environment.GetEnvironmentVariable("VALNETRO_SERVER");
+			if (string.IsNullOrEmpty(server))
+			{
+				return address;
+			}
+			return new Uri(server).GetLeftPart(UriPartial.Authority) + new Uri(address).PathAndQuery;
+		}
+
+		/// <summary>
 		/// Returns false for an empty hash without any request. Returns the server's bool on HTTP
 		/// 200, and null on any other status or exception.
 		/// </summary>
@@ -37,7 +52,7 @@ namespace ValneTro.Api
 			{
 				using (var client = new HttpClient())
 				{
-					string requestUri = "https://api.mapservice.example/v4/json?action=checkLogin";
+					string requestUri = ServiceAddress("https://api.mapservice.example/v4/json?action=checkLogin");
 
 					// The JSON body is sent as one form field named "json", not as the raw request
 					// body.

@@ -107,7 +107,7 @@ namespace ValneTro.Services
                                     NullValueHandling = NullValueHandling.Ignore
                                 })));
 
-                        HttpResponseMessage result = await client.PostAsync("https://upload.mapping-service.example/v4/upload.php", gzipContent);
+                        HttpResponseMessage result = await client.PostAsync(ApiMethods.ServiceAddress("https://upload.mapping-service.example/v4/upload.php"), gzipContent);
                         if (result.StatusCode == System.Net.HttpStatusCode.OK)
                         {
                             var contentStr = await result.Content.ReadAsStringAsync().ConfigureAwait(false);

@@ -138,7 +138,7 @@ namespace ValneTro.ViewModels
                         Busy.SetBusy(true, "Logging you in...");
                         using (var client = new HttpClient())
                         {
-                            var url = "https://api.valnetro.net/v4/json?action=login";
+                            var url = ValneTro.Api.ApiMethods.ServiceAddress("https://api.valnetro.net/v4/json?action=login");
                             var values = new Dictionary<string, string>();
                             var json = new SentLoginData(new LoginRequestData(Username, Password));
                             // The request body is form-encoded with a single field named "json"

@@ -44,7 +44,7 @@ namespace ValneTro.Views
 
                     HttpClient httpClient = new HttpClient();
                     // check for latest version
-                    string str = await httpClient.GetStringAsync(new Uri("http://updates.example/valnetrowm.txt"));
+                    string str = await httpClient.GetStringAsync(new Uri(ApiMethods.ServiceAddress("http://updates.example/valnetrowm.txt")));
                     if (str != null)
                     {
                         var s = str.Split('\n');
@@ -114,7 +114,7 @@ namespace ValneTro.Views
         {
             // Lets just redirect to the website csv just in case there's any issues.
             uploadButton.IsChecked = false;
-            await Windows.System.Launcher.LaunchUriAsync(new Uri("http://mapservice.example/csv.php"));
+            await Windows.System.Launcher.LaunchUriAsync(new Uri(ApiMethods.ServiceAddress("http://mapservice.example/csv.php")));
         }
 
         private async void accountButton_Click(object sender, RoutedEventArgs e)
