@@ -17,7 +17,7 @@ namespace Stubs
         public static Task<string> Ask(string kind)
         {
             var source = new TaskCompletionSource<string>(TaskCreationOptions.RunContinuationsAsynchronously);
-            var old = open.AddOrUpdate(kind, source, (k, previous) => { previous.TrySetResult(null); return source; });
+            open.AddOrUpdate(kind, source, (k, previous) => { previous.TrySetResult(null); return source; });
             return source.Task;
         }
 
