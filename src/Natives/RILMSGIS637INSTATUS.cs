@@ -1,0 +1,22 @@
+using System.Runtime.InteropServices;
+
+namespace ValneTro.Natives
+{
+    public struct RILMSGIS637INSTATUS
+    {
+        public RILADDRESS raOrigAddress;
+        public RILSUBADDRESS rsaOrigSubaddr;
+        public RILSYSTEMTIME stSCReceiveTime;
+        public uint dwCauseCode;
+        public uint dwReplySeqNumber;
+        public uint dwUserResponseCode;
+        public RILMSGCDMAMSGSTATUSTYPE dwMsgStatusType;
+        public uint dwMsgID;
+        public RILMSGCDMALANGUAGE dwMsgLang;
+        public RILMSGCDMAMSGENCODING dwMsgEncoding;
+        public uint cchMsgLength;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 512, ArraySubType = UnmanagedType.U1)]
+        public byte[] rgbMsg;
+    }
+}

@@ -1,0 +1,22 @@
+using System.Runtime.InteropServices;
+
+namespace ValneTro.Natives
+{
+    public struct RILMSGOUTSUBMIT
+    {
+        public RILADDRESS raDestAddress;
+        public RILMSGPROTOCOLID dwProtocolID;
+        public RILMSGDCS rmdDataCoding;
+        public RILMSGOUTSUBMITVPFORMAT dwVPFormat;
+        public RILSYSTEMTIME stVP;
+        public uint dwMsgID;
+        public uint cbHdrLength;
+        public uint cchMsgLength;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256, ArraySubType = UnmanagedType.U1)]
+        public byte[] rgbHdr;
+
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 512, ArraySubType = UnmanagedType.U1)]
+        public byte[] rgbMsg;
+    }
+}
