@@ -10,11 +10,13 @@ using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using SQLite.Net.Attributes;
-using SQLite.Net.Interop;
 
 namespace SQLite.Net
 {
+    // Inside the namespace, so that these come before sqlite-net's own attributes in SQLite.
+    using SQLite.Net.Attributes;
+    using SQLite.Net.Interop;
+
     public class SQLiteConnection : IDisposable
     {
         readonly global::SQLite.SQLiteConnection conn;
@@ -201,7 +203,7 @@ namespace SQLite.Net
             switch (e)
             {
                 case BinaryExpression b when operators.ContainsKey(b.NodeType):
-                    if (b.Right is ConstantExpression { Value: null } && (b.NodeType == ExpressionType.Equal || b.NodeType == ExpressionType.NotEqual))
+                    if ((b.NodeType == ExpressionType.Equal || b.NodeType == ExpressionType.NotEqual) && !IsColumn(b.Right) && Value(b.Right) == null)
                         return $"({Sql(b.Left, values)} is {(b.NodeType == ExpressionType.Equal ? "" : "not ")}null)";
                     return $"({Sql(b.Left, values)} {operators[b.NodeType]} {Sql(b.Right, values)})";
                 case UnaryExpression u when u.NodeType == ExpressionType.Convert:
@@ -210,13 +212,14 @@ namespace SQLite.Net
                     return $"not ({Sql(u.Operand, values)})";
                 case MemberExpression m when m.Expression is ParameterExpression:
                     return $"\"{m.Member.Name}\"";
-                case ConstantExpression c:
-                    values.Add(c.Value);
-                    return "?";
                 default:
-                    values.Add(Expression.Lambda(e).Compile().DynamicInvoke());
+                    values.Add(Value(e));
                     return "?";
             }
         }
+
+        static bool IsColumn(Expression e) => e is MemberExpression { Expression: ParameterExpression } || e is UnaryExpression { NodeType: ExpressionType.Convert } u && IsColumn(u.Operand);
+
+        static object Value(Expression e) => e is ConstantExpression c ? c.Value : Expression.Lambda(e).Compile().DynamicInvoke();
     }
 }

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 
 namespace Windows.Storage
@@ -98,7 +99,7 @@ namespace Windows.Storage
                 lock (values)
                 {
                     values[key] = value;
-                    File.WriteAllText(file + ".tmp", JsonSerializer.Serialize(values));
+                    File.WriteAllText(file + ".tmp", JsonSerializer.Serialize(values, new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping }));
                     File.Move(file + ".tmp", file, true);
                 }
             }
