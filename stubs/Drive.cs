@@ -79,6 +79,11 @@ namespace Stubs
 
         public static Drive Instance { get; } = Instance ?? new Drive();
 
+        /// <summary>
+        /// The drive file: VALNETRO_DRIVE, else drive.json next to the app.
+        /// </summary>
+        public static string DefaultPath => Environment.GetEnvironmentVariable("VALNETRO_DRIVE") ?? Path.Combine(AppContext.BaseDirectory, "drive.json");
+
         public int ModemCount { get; private set; }
         public List<DriveStep> Steps { get; private set; }
         public int StepIndex { get; private set; }
@@ -91,7 +96,7 @@ namespace Stubs
 
         private Drive()
         {
-            Load(Environment.GetEnvironmentVariable("VALNETRO_DRIVE") ?? Path.Combine(AppContext.BaseDirectory, "drive.json"));
+            Load(DefaultPath);
         }
 
         /// <summary>
