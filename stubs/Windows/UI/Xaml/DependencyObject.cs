@@ -1,0 +1,258 @@
+// Stand-in for Windows.UI.Xaml (UWP): the element base classes as plain classes with property-change
+// notification, a parent link and the children the console screen prints; no layout.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Windows.UI.Core;
+
+namespace Windows.UI.Xaml
+{
+    /// <summary>
+    /// Base of every element: the dispatcher of the one window and change notification for its properties.
+    /// </summary>
+    public class DependencyObject : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// The dispatcher of the window's UI thread.
+        /// </summary>
+        public CoreDispatcher Dispatcher => CoreDispatcher.Main;
+
+        /// <summary>
+        /// Stores a property value and raises PropertyChanged when it differs.
+        /// </summary>
+        protected bool Set<T>(ref T storage, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(storage, value))
+                return false;
+            storage = value;
+            RaisePropertyChanged(propertyName);
+            return true;
+        }
+
+        /// <summary>
+        /// Raises PropertyChanged for a property.
+        /// </summary>
+        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+
+    public enum Visibility { Visible, Collapsed }
+
+    public enum ElementTheme { Default, Light, Dark }
+
+    public enum ApplicationTheme { Light, Dark }
+
+    public enum HorizontalAlignment { Left, Center, Right, Stretch }
+
+    public enum VerticalAlignment { Top, Center, Bottom, Stretch }
+
+    public enum TextWrapping { NoWrap = 1, Wrap = 2, WrapWholeWords = 3 }
+
+    public class RoutedEventArgs : EventArgs
+    {
+        public object OriginalSource { get; set; }
+    }
+
+    public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
+
+    /// <summary>
+    /// An element of the visual tree: visibility and the children the console screen prints.
+    /// </summary>
+    public class UIElement : DependencyObject
+    {
+        Visibility visibility;
+        public Visibility Visibility { get => visibility; set => Set(ref visibility, value); }
+
+        /// <summary>
+        /// The elements shown inside this one, in order; custom controls override it.
+        /// </summary>
+        public virtual IEnumerable<object> GetChildren()
+        {
+            yield break;
+        }
+    }
+
+    /// <summary>
+    /// An element with a name, a data context inherited from its parent, resources and a theme.
+    /// </summary>
+    public class FrameworkElement : UIElement
+    {
+        string name;
+        object dataContext;
+        bool hasDataContext;
+        DependencyObject parent;
+        ElementTheme requestedTheme;
+        ResourceDictionary resources;
+
+        /// <summary>
+        /// The names registered by the XAML file that built this element (its name scope).
+        /// </summary>
+        internal Dictionary<string, object> NameScope;
+
+        public event RoutedEventHandler Loaded;
+        public event RoutedEventHandler Unloaded;
+
+        public string Name { get => name; set => Set(ref name, value); }
+
+        public DependencyObject Parent
+        {
+            get => parent;
+            internal set
+            {
+                if (parent == value)
+                    return;
+                parent = value;
+                if (!hasDataContext)
+                    NotifyDataContextChanged();
+            }
+        }
+
+        /// <summary>
+        /// The element's own data context, else its parent's.
+        /// </summary>
+        public object DataContext
+        {
+            get => hasDataContext ? dataContext : (parent as FrameworkElement)?.DataContext;
+            set
+            {
+                dataContext = value;
+                hasDataContext = true;
+                NotifyDataContextChanged();
+            }
+        }
+
+        public ResourceDictionary Resources { get => resources ?? (resources = new ResourceDictionary()); set => resources = value; }
+
+        internal bool HasResources => resources != null;
+
+        public ElementTheme RequestedTheme { get => requestedTheme; set => Set(ref requestedTheme, value); }
+
+        public ElementTheme ActualTheme => requestedTheme != ElementTheme.Default ? requestedTheme
+            : (parent as FrameworkElement)?.ActualTheme ?? (Application.Current?.RequestedTheme == ApplicationTheme.Dark ? ElementTheme.Dark : ElementTheme.Light);
+
+        double width = double.NaN, height = double.NaN;
+        public double Width { get => width; set => Set(ref width, value); }
+        public double Height { get => height; set => Set(ref height, value); }
+        public Thickness Margin { get; set; }
+        public HorizontalAlignment HorizontalAlignment { get; set; }
+        public VerticalAlignment VerticalAlignment { get; set; }
+
+        /// <summary>
+        /// Finds an element by the name its XAML file gave it, else by Name among the descendants.
+        /// </summary>
+        public object FindName(string name)
+        {
+            for (DependencyObject e = this; e != null; e = (e as FrameworkElement)?.Parent)
+            {
+                if (e is FrameworkElement fe && fe.NameScope != null && fe.NameScope.TryGetValue(name, out var found))
+                    return found;
+            }
+            return FindDescendant(this, name);
+        }
+
+        static object FindDescendant(UIElement element, string name)
+        {
+            foreach (var child in element.GetChildren())
+            {
+                if (child is FrameworkElement fe && fe.Name == name)
+                    return fe;
+                if (child is UIElement ue && FindDescendant(ue, name) is object found)
+                    return found;
+            }
+            return null;
+        }
+
+        void NotifyDataContextChanged()
+        {
+            RaisePropertyChanged(nameof(DataContext));
+            foreach (var child in GetChildren())
+            {
+                if (child is FrameworkElement fe && !fe.hasDataContext)
+                    fe.NotifyDataContextChanged();
+            }
+        }
+
+        /// <summary>
+        /// Makes this element the parent of a child element.
+        /// </summary>
+        internal protected void Adopt(object child)
+        {
+            if (child is FrameworkElement fe)
+                fe.Parent = this;
+        }
+
+        /// <summary>
+        /// Raises Loaded on this element and the elements inside it.
+        /// </summary>
+        internal void RaiseLoaded()
+        {
+            Loaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+            foreach (var child in GetChildren())
+                (child as FrameworkElement)?.RaiseLoaded();
+        }
+
+        internal void RaiseUnloaded()
+        {
+            Unloaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+        }
+    }
+
+    /// <summary>
+    /// Space around an element (accepted, no layout).
+    /// </summary>
+    public struct Thickness
+    {
+        public double Left, Top, Right, Bottom;
+
+        public Thickness(double uniform) : this(uniform, uniform, uniform, uniform) { }
+
+        public Thickness(double left, double top, double right, double bottom)
+        {
+            Left = left; Top = top; Right = right; Bottom = bottom;
+        }
+
+        /// <summary>
+        /// Reads "u", "h,v" or "l,t,r,b".
+        /// </summary>
+        public static Thickness Parse(string s)
+        {
+            var p = Array.ConvertAll(s.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries), v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
+            return p.Length == 1 ? new Thickness(p[0]) : p.Length == 2 ? new Thickness(p[0], p[1], p[0], p[1]) : new Thickness(p[0], p[1], p[2], p[3]);
+        }
+    }
+
+    public enum GridUnitType { Auto, Pixel, Star }
+
+    /// <summary>
+    /// The size of a grid row or column (accepted, no layout).
+    /// </summary>
+    public struct GridLength
+    {
+        public double Value { get; }
+        public GridUnitType GridUnitType { get; }
+
+        public GridLength(double value, GridUnitType type)
+        {
+            Value = value;
+            GridUnitType = type;
+        }
+
+        /// <summary>
+        /// Reads "Auto", "*", "2*" or a number of pixels.
+        /// </summary>
+        public static GridLength Parse(string s)
+        {
+            s = s.Trim();
+            if (s.Equals("Auto", StringComparison.OrdinalIgnoreCase))
+                return new GridLength(1, GridUnitType.Auto);
+            if (s.EndsWith("*"))
+                return new GridLength(s.Length == 1 ? 1 : double.Parse(s.TrimEnd('*'), System.Globalization.CultureInfo.InvariantCulture), GridUnitType.Star);
+            return new GridLength(double.Parse(s, System.Globalization.CultureInfo.InvariantCulture), GridUnitType.Pixel);
+        }
+    }
+}
