@@ -1,0 +1,12 @@
+using Windows.UI.Xaml.Controls;
+
+namespace ValneTro.Views
+{
+    public sealed partial class LoginPage : Page
+    {
+        public LoginPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
