@@ -31,26 +31,56 @@ namespace Stubs.Server
             var accounts = new Dictionary<string, string>();
             string versionFile = null;
             string dataDir = Path.Combine(Path.GetTempPath(), "valnetro-server");
-            for (int i = 0; i < args.Length; i++)
+            for (int i = 0; i < args.Length; i += 2)
             {
                 string value = i + 1 < args.Length ? args[i + 1] : null;
                 int colon = value?.IndexOf(':') ?? -1;
-                if (args[i] == "--port" && int.TryParse(value, out port)) i++;
-                else if (args[i] == "--account" && colon > 0) { accounts[value.Substring(0, colon)] = value.Substring(colon + 1); i++; }
-                else if (args[i] == "--version-file" && value != null) { versionFile = value; i++; }
-                else if (args[i] == "--data" && value != null) { dataDir = value; i++; }
-                else
+                bool ok = value != null;
+                switch (args[i])
+                {
+                    case "--port":
+                        ok = int.TryParse(value, out port);
+                        break;
+                    case "--account":
+                        ok = colon > 0;
+                        if (ok)
+                        {
+                            accounts[value.Substring(0, colon)] = value.Substring(colon + 1);
+                        }
+                        break;
+                    case "--version-file":
+                        versionFile = value;
+                        break;
+                    case "--data":
+                        dataDir = value ?? dataDir;
+                        break;
+                    default:
+                        ok = false;
+                        break;
+                }
+                if (!ok)
                 {
                     Console.Error.WriteLine("Usage: Server [--port N] [--account user:password]... [--version-file PATH] [--data DIR]");
                     return 2;
                 }
             }
 
+            IDisposable server;
+            try
+            {
+                server = Start(port, accounts, versionFile, dataDir);
+            }
+            catch (HttpListenerException ex)
+            {
+                Console.Error.WriteLine($"Cannot listen on http://127.0.0.1:{port}: {ex.Message}");
+                return 1;
+            }
+
             var stop = new ManualResetEventSlim();
             Action<PosixSignalContext> onSignal = c => { c.Cancel = true; stop.Set(); };
             using (PosixSignalRegistration.Create(PosixSignal.SIGINT, onSignal))
             using (PosixSignalRegistration.Create(PosixSignal.SIGTERM, onSignal))
-            using (Start(port, accounts, versionFile, dataDir))
+            using (server)
             {
                 Console.WriteLine($"Mapping service stand-in listening on http://127.0.0.1:{port} (data in {Path.GetFullPath(dataDir)})");
                 stop.Wait();
