@@ -147,7 +147,7 @@ namespace Windows.UI.Xaml
     /// </summary>
     public class DispatcherTimer
     {
-        System.Threading.Timer timer;
+        global::System.Threading.Timer timer;
 
         public TimeSpan Interval { get; set; }
 
