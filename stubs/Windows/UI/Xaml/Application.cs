@@ -159,11 +159,15 @@ namespace Windows.UI.Xaml
         {
             Stop();
             var period = Interval <= TimeSpan.Zero ? TimeSpan.FromMilliseconds(1) : Interval;
-            timer = new System.Threading.Timer(s => CoreDispatcher.Main.RunAsync(CoreDispatcherPriority.Normal, () =>
+            System.Threading.Timer started = null;
+            started = new System.Threading.Timer(s => CoreDispatcher.Main.RunAsync(CoreDispatcherPriority.Normal, () =>
             {
-                if (timer != null)
+                // A tick queued before Stop (or a restart) is dropped.
+                if (timer == started)
                     Tick?.Invoke(this, null);
-            }), null, period, period);
+            }), null, System.Threading.Timeout.InfiniteTimeSpan, period);
+            timer = started;
+            started.Change(period, period);
         }
 
         public void Stop()
