@@ -612,7 +612,7 @@ namespace Windows.UI.Xaml.Markup
             }
             catch (TargetInvocationException ex) when (ex.InnerException != null)
             {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                global::System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
                 throw;
             }
         }
