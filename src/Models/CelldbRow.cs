@@ -18,11 +18,11 @@ namespace ValneTro.Models
         
         public double Altitude { get; set; }
         
-        public uint MCC { get; set; }
+        public int MCC { get; set; }
         
-        public uint MNC { get; set; }
+        public int MNC { get; set; }
         
-        public uint LAC { get; set; }
+        public int LAC { get; set; }
         
         /// <summary>
         /// CID, ARFCN and PCI are nullable and stay null for rows whose radio system does not

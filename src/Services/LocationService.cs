@@ -109,6 +109,19 @@ namespace ValneTro.Services
         }
 
         /// <summary>
+        /// Ends the stored background session, if any, so a new one can be requested.
+        /// </summary>
+        public void StopLocationExtensionSession()
+        {
+            if (session != null)
+            {
+                session.Revoked -= ExtendedExecutionSession_Revoked;
+                session.Dispose();
+                session = null;
+            }
+        }
+
+        /// <summary>
         /// This is an async void event handler, so exceptions cannot reach a caller. Each failure
         /// is caught and reported here.
         /// </summary>

@@ -1,3 +1,4 @@
+using ValneTro.Api;
 using ValneTro.Services.SettingsServices;
 using ValneTro.Views;
 using Microsoft.HockeyApp;
