@@ -239,11 +239,11 @@ namespace ValneTro.Services
                         }
                     }
                 }
-                // After a failed save, the whole recent-lines window is also appended to this
-                // batch, then the flag is cleared before writing.
+                // After a failed save, the failed lines (kept as the recent-lines window) are also
+                // appended to this batch, then the flag is cleared before writing.
                 if (savefailed)
                 {
-                    cells.AddRange(lastlines);
+                    cells.AddRange(lastlines.Except(cells));
                     savefailed = false;
                 }
                 //time for saving the csv
@@ -276,9 +276,9 @@ namespace ValneTro.Services
                     HockeyClient.Current.TrackException(ex);
                     //if saving failed, next time save the previously logged cells again
                     savefailed = true;
-                    // The recent-lines window is emptied, so lines seen before this failure are no
-                    // longer treated as duplicates.
-                    lastlines.Clear();
+                    // The recent-lines window becomes the failed batch, so lines seen before it are no
+                    // longer treated as duplicates and the next save writes the batch again.
+                    lastlines = new LinkedList<string>(cells);
                 }
 
             }

@@ -182,6 +182,7 @@ namespace ValneTro.Services {
                 Altitude = _location.Position.Point.Position.Altitude,
                 Version = App.AppVersionString,
                 Uploaded = false,
+                Provider = "",
                 Date = DateTime.UtcNow
             };
         }
