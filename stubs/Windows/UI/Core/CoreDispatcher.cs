@@ -18,6 +18,7 @@ namespace Windows.UI.Core
     {
         readonly Queue<Action> queue = new Queue<Action>();
         Thread thread;
+        SynchronizationContext previous;
 
         /// <summary>
         /// The dispatcher of the one window.
@@ -72,19 +73,26 @@ namespace Windows.UI.Core
         internal void Attach()
         {
             thread = Thread.CurrentThread;
+            previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext(this));
         }
 
         internal void Detach()
         {
             thread = null;
-            SynchronizationContext.SetSynchronizationContext(null);
+            SynchronizationContext.SetSynchronizationContext(previous);
             lock (queue)
                 queue.Clear();
         }
 
         internal void Post(Action work)
         {
+            if (thread == null)
+            {
+                // The loop has ended: late continuations run on the thread pool.
+                ThreadPool.QueueUserWorkItem(s => work());
+                return;
+            }
             lock (queue)
             {
                 queue.Enqueue(work);
