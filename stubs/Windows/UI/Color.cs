@@ -21,7 +21,7 @@ namespace Windows.UI
                 var v = uint.Parse(s.Substring(1), NumberStyles.HexNumber);
                 return FromArgb(s.Length == 9 ? (byte)(v >> 24) : (byte)0xFF, (byte)(v >> 16), (byte)(v >> 8), (byte)v);
             }
-            var p = typeof(Colors).GetProperty(s, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.IgnoreCase);
+            var p = typeof(Colors).GetProperty(s, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.IgnoreCase);
             if (p == null)
                 throw new FormatException("Unknown colour: " + s);
             return (Color)p.GetValue(null);

@@ -147,7 +147,7 @@ namespace Windows.UI.Xaml
     /// </summary>
     public class DispatcherTimer
     {
-        System.Threading.Timer timer;
+        global::System.Threading.Timer timer;
 
         public TimeSpan Interval { get; set; }
 
@@ -159,13 +159,13 @@ namespace Windows.UI.Xaml
         {
             Stop();
             var period = Interval <= TimeSpan.Zero ? TimeSpan.FromMilliseconds(1) : Interval;
-            System.Threading.Timer started = null;
-            started = new System.Threading.Timer(s => CoreDispatcher.Main.RunAsync(CoreDispatcherPriority.Normal, () =>
+            global::System.Threading.Timer started = null;
+            started = new global::System.Threading.Timer(s => CoreDispatcher.Main.RunAsync(CoreDispatcherPriority.Normal, () =>
             {
                 // A tick queued before Stop (or a restart) is dropped.
                 if (timer == started)
                     Tick?.Invoke(this, null);
-            }), null, System.Threading.Timeout.InfiniteTimeSpan, period);
+            }), null, global::System.Threading.Timeout.InfiniteTimeSpan, period);
             timer = started;
             started.Change(period, period);
         }

@@ -221,7 +221,7 @@ namespace Windows.UI.Xaml
         /// </summary>
         public static Thickness Parse(string s)
         {
-            var p = Array.ConvertAll(s.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries), v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
+            var p = Array.ConvertAll(s.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries), v => double.Parse(v, global::System.Globalization.CultureInfo.InvariantCulture));
             return p.Length == 1 ? new Thickness(p[0]) : p.Length == 2 ? new Thickness(p[0], p[1], p[0], p[1]) : new Thickness(p[0], p[1], p[2], p[3]);
         }
     }
@@ -251,8 +251,8 @@ namespace Windows.UI.Xaml
             if (s.Equals("Auto", StringComparison.OrdinalIgnoreCase))
                 return new GridLength(1, GridUnitType.Auto);
             if (s.EndsWith("*"))
-                return new GridLength(s.Length == 1 ? 1 : double.Parse(s.TrimEnd('*'), System.Globalization.CultureInfo.InvariantCulture), GridUnitType.Star);
-            return new GridLength(double.Parse(s, System.Globalization.CultureInfo.InvariantCulture), GridUnitType.Pixel);
+                return new GridLength(s.Length == 1 ? 1 : double.Parse(s.TrimEnd('*'), global::System.Globalization.CultureInfo.InvariantCulture), GridUnitType.Star);
+            return new GridLength(double.Parse(s, global::System.Globalization.CultureInfo.InvariantCulture), GridUnitType.Pixel);
         }
     }
 }

@@ -82,7 +82,7 @@ namespace Windows.UI.Xaml
     /// </summary>
     public class VisualStateManager : DependencyObject
     {
-        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<FrameworkElement, IList<VisualStateGroup>> groups = new System.Runtime.CompilerServices.ConditionalWeakTable<FrameworkElement, IList<VisualStateGroup>>();
+        static readonly global::System.Runtime.CompilerServices.ConditionalWeakTable<FrameworkElement, IList<VisualStateGroup>> groups = new global::System.Runtime.CompilerServices.ConditionalWeakTable<FrameworkElement, IList<VisualStateGroup>>();
 
         public static IList<VisualStateGroup> GetVisualStateGroups(FrameworkElement obj)
         {

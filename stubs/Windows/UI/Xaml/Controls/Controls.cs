@@ -287,7 +287,7 @@ namespace Windows.UI.Xaml.Controls
         /// </summary>
         internal IEnumerable<object> ShownItems()
         {
-            var source = itemsSource as System.Collections.IEnumerable ?? Items;
+            var source = itemsSource as global::System.Collections.IEnumerable ?? Items;
             var list = new List<object>();
             foreach (var item in source)
                 list.Add(item);

@@ -157,9 +157,9 @@ namespace Windows.UI.Xaml.Controls
             {
                 created = Activator.CreateInstance(type);
             }
-            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException != null)
+            catch (global::System.Reflection.TargetInvocationException ex) when (ex.InnerException != null)
             {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                global::System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
                 throw;
             }
             var page = created as Page ?? throw new ArgumentException(type + " is not a Page.");

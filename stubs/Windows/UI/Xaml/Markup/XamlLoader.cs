@@ -578,8 +578,8 @@ namespace Windows.UI.Xaml.Markup
                         throw new NullReferenceException("x:Bind " + m.Positional + ": the path is null");
                     return CallMethod(target, FindMethod(target.GetType(), path[path.Length - 1], args.Length) ?? throw new MissingMethodException(target.GetType().Name, path[path.Length - 1]), args);
                 };
-                if (path.Length == 1 && component != null && FindMethod(component.GetType(), value, parameters.Length) == null)
-                    throw Error(ctx, a, "no method " + value + " on " + component.GetType().Name);
+                if (path.Length == 1 && component != null && FindMethod(component.GetType(), path[0], parameters.Length) == null)
+                    throw Error(ctx, a, "no method " + path[0] + " on " + component.GetType().Name);
             }
             else
             {
@@ -612,7 +612,7 @@ namespace Windows.UI.Xaml.Markup
             }
             catch (TargetInvocationException ex) when (ex.InnerException != null)
             {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                global::System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
                 throw;
             }
         }
