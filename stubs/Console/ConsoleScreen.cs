@@ -354,7 +354,8 @@ namespace Stubs
                     parts.Add(icon.Symbol.ToString());
                     break;
             }
-            return parts.Count == 0 ? null : string.Join(" ", parts);
+            // Lines of a text are joined, so each element keeps to one line.
+            return parts.Count == 0 ? null : string.Join(" ", parts).Replace("\r\n", "\n").Replace("\n", "; ");
         }
     }
 }
