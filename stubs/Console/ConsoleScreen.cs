@@ -77,11 +77,6 @@ namespace Stubs
         }
 
         /// <summary>
-        /// Stops the loop after the current work.
-        /// </summary>
-        public static void Quit() => quit = true;
-
-        /// <summary>
         /// Runs one command; returns the seconds to keep pumping for `wait`.
         /// </summary>
         static double Execute(string line)
@@ -346,9 +341,6 @@ namespace Stubs
                     break;
                 case ProgressBar bar:
                     parts.Add(bar.IsIndeterminate ? "busy" : bar.Minimum == 0 && bar.Maximum == 100 ? bar.Value.ToString("0.#", CultureInfo.InvariantCulture) + "%" : bar.Value + "/" + bar.Maximum);
-                    break;
-                case ProgressRing ring when ring.IsActive:
-                    parts.Add("busy");
                     break;
                 case SymbolIcon icon:
                     parts.Add(icon.Symbol.ToString());

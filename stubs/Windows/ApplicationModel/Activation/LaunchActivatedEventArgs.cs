@@ -1,10 +1,8 @@
 // Stand-in for Windows.ApplicationModel.Activation (UWP): the launch arguments the console screen's
 // start hands the app (a plain launch from the start screen).
-using Windows.Foundation;
-
 namespace Windows.ApplicationModel.Activation
 {
-    public enum ActivationKind { Launch = 0, Search = 1, File = 3, Protocol = 4, ToastNotification = 1010 }
+    public enum ActivationKind { Launch = 0 }
 
     public enum ApplicationExecutionState { NotRunning, Running, Suspended, Terminated, ClosedByUser }
 
@@ -15,29 +13,18 @@ namespace Windows.ApplicationModel.Activation
         SplashScreen SplashScreen { get; }
     }
 
-    public interface ILaunchActivatedEventArgs : IActivatedEventArgs
-    {
-        string Arguments { get; }
-        string TileId { get; }
-    }
-
-    public sealed class LaunchActivatedEventArgs : ILaunchActivatedEventArgs
+    public sealed class LaunchActivatedEventArgs : IActivatedEventArgs
     {
         public ActivationKind Kind => ActivationKind.Launch;
-        public ApplicationExecutionState PreviousExecutionState { get; internal set; } = ApplicationExecutionState.NotRunning;
+        public ApplicationExecutionState PreviousExecutionState => ApplicationExecutionState.NotRunning;
         public SplashScreen SplashScreen { get; } = new SplashScreen();
-        public string Arguments { get; internal set; } = string.Empty;
-        public string TileId { get; internal set; } = "App";
-        public bool PrelaunchActivated => false;
+        public string Arguments => string.Empty;
     }
 
     /// <summary>
-    /// The system's splash screen; it is dismissed once the window is activated.
+    /// The system's splash screen (nothing to show here).
     /// </summary>
     public sealed class SplashScreen
     {
-        public event TypedEventHandler<SplashScreen, object> Dismissed;
-
-        internal void Dismiss() => Dismissed?.Invoke(this, null);
     }
 }

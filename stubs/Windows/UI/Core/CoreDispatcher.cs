@@ -60,14 +60,6 @@ namespace Windows.UI.Core
         }
 
         /// <summary>
-        /// Runs the handler on the UI thread when nothing else waits.
-        /// </summary>
-        public Task RunIdleAsync(IdleDispatchedHandler agileCallback)
-        {
-            return RunAsync(CoreDispatcherPriority.Idle, () => agileCallback(new IdleDispatchedHandlerArgs()));
-        }
-
-        /// <summary>
         /// Makes the calling thread the UI thread, with a synchronization context posting to the queue.
         /// </summary>
         internal void Attach()
@@ -144,12 +136,5 @@ namespace Windows.UI.Core
 
             public override SynchronizationContext CreateCopy() => this;
         }
-    }
-
-    public delegate void IdleDispatchedHandler(IdleDispatchedHandlerArgs e);
-
-    public sealed class IdleDispatchedHandlerArgs
-    {
-        public bool IsDispatcherIdle => true;
     }
 }

@@ -7,31 +7,21 @@ using System.Threading.Tasks;
 
 namespace Windows.UI.Popups
 {
-    public delegate void UICommandInvokedHandler(IUICommand command);
-
     public interface IUICommand
     {
         string Label { get; set; }
         object Id { get; set; }
-        UICommandInvokedHandler Invoked { get; set; }
     }
 
     public sealed class UICommand : IUICommand
     {
-        public UICommand()
-        {
-        }
-
-        public UICommand(string label, UICommandInvokedHandler action = null, object commandId = null)
+        public UICommand(string label)
         {
             Label = label;
-            Invoked = action;
-            Id = commandId;
         }
 
         public string Label { get; set; }
         public object Id { get; set; }
-        public UICommandInvokedHandler Invoked { get; set; }
     }
 
     /// <summary>
@@ -54,8 +44,6 @@ namespace Windows.UI.Popups
         public string Content { get; set; }
         public string Title { get; set; }
         public IList<IUICommand> Commands { get; } = new List<IUICommand>();
-        public uint DefaultCommandIndex { get; set; }
-        public uint CancelCommandIndex { get; set; } = uint.MaxValue;
 
         /// <summary>
         /// The dialogs shown and not yet answered, for the console screen's `show`.
@@ -76,8 +64,8 @@ namespace Windows.UI.Popups
         IList<IUICommand> Buttons() => Commands.Count > 0 ? Commands : new IUICommand[] { new UICommand("Close") };
 
         /// <summary>
-        /// Prints the dialog and waits for `choose LABEL`; runs the chosen command's handler and
-        /// returns it (null when another dialog replaced this one).
+        /// Prints the dialog and waits for `choose LABEL`; returns the chosen command (null when
+        /// another dialog replaced this one).
         /// </summary>
         public async Task<IUICommand> ShowAsync()
         {
@@ -96,7 +84,6 @@ namespace Windows.UI.Popups
                     if (chosen != null)
                     {
                         Console.WriteLine("[dialog] chose " + chosen.Label);
-                        chosen.Invoked?.Invoke(chosen);
                         return chosen;
                     }
                     Console.WriteLine("[dialog] no button \"" + answer + "\"  (choose: " + string.Join(", ", buttons.Select(c => c.Label)) + ")");

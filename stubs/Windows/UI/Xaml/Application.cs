@@ -64,14 +64,6 @@ namespace Windows.UI.Xaml
             XamlLoader.LoadComponent(component, resourceLocator);
         }
 
-        /// <summary>
-        /// Ends the app: the console screen's loop stops.
-        /// </summary>
-        public void Exit()
-        {
-            Stubs.ConsoleScreen.Quit();
-        }
-
         protected virtual void OnLaunched(LaunchActivatedEventArgs args)
         {
         }
@@ -86,7 +78,6 @@ namespace Windows.UI.Xaml
         {
             // The default accent colour of Windows 10.
             { "SystemControlBackgroundAccentBrush", new Media.SolidColorBrush(Color.FromArgb(0xFF, 0x00, 0x78, 0xD7)) },
-            { "SystemAccentColor", Color.FromArgb(0xFF, 0x00, 0x78, 0xD7) },
         };
     }
 
@@ -116,8 +107,6 @@ namespace Windows.UI.Xaml
 
         public bool Visible { get; private set; }
 
-        public event WindowVisibilityChangedEventHandler VisibilityChanged;
-
         /// <summary>
         /// Shows the window.
         /// </summary>
@@ -130,17 +119,14 @@ namespace Windows.UI.Xaml
         }
 
         /// <summary>
-        /// Hides or shows the window (console `hide`/`unhide`), raising both visibility events.
+        /// Hides or shows the window (console `hide`/`unhide`), raising CoreWindow.VisibilityChanged.
         /// </summary>
         internal void SetVisible(bool visible)
         {
             Visible = visible;
-            VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs { Visible = visible });
             CoreWindow.RaiseVisibilityChanged(visible);
         }
     }
-
-    public delegate void WindowVisibilityChangedEventHandler(object sender, VisibilityChangedEventArgs e);
 
     /// <summary>
     /// Raises Tick every Interval on the dispatcher thread while started.
@@ -150,8 +136,6 @@ namespace Windows.UI.Xaml
         global::System.Threading.Timer timer;
 
         public TimeSpan Interval { get; set; }
-
-        public bool IsEnabled => timer != null;
 
         public event EventHandler<object> Tick;
 

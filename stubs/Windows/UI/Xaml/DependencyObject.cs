@@ -47,15 +47,8 @@ namespace Windows.UI.Xaml
 
     public enum ApplicationTheme { Light, Dark }
 
-    public enum HorizontalAlignment { Left, Center, Right, Stretch }
-
-    public enum VerticalAlignment { Top, Center, Bottom, Stretch }
-
-    public enum TextWrapping { NoWrap = 1, Wrap = 2, WrapWholeWords = 3 }
-
     public class RoutedEventArgs : EventArgs
     {
-        public object OriginalSource { get; set; }
     }
 
     public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
@@ -95,7 +88,6 @@ namespace Windows.UI.Xaml
         internal Dictionary<string, object> NameScope;
 
         public event RoutedEventHandler Loaded;
-        public event RoutedEventHandler Unloaded;
 
         public string Name { get => name; set => Set(ref name, value); }
 
@@ -132,15 +124,10 @@ namespace Windows.UI.Xaml
 
         public ElementTheme RequestedTheme { get => requestedTheme; set => Set(ref requestedTheme, value); }
 
-        public ElementTheme ActualTheme => requestedTheme != ElementTheme.Default ? requestedTheme
-            : (parent as FrameworkElement)?.ActualTheme ?? (Application.Current?.RequestedTheme == ApplicationTheme.Dark ? ElementTheme.Dark : ElementTheme.Light);
-
-        double width = double.NaN, height = double.NaN;
-        public double Width { get => width; set => Set(ref width, value); }
-        public double Height { get => height; set => Set(ref height, value); }
-        public Thickness Margin { get; set; }
-        public HorizontalAlignment HorizontalAlignment { get; set; }
-        public VerticalAlignment VerticalAlignment { get; set; }
+        /// <summary>
+        /// The width asked for (accepted, no layout).
+        /// </summary>
+        public double Width { get; set; } = double.NaN;
 
         /// <summary>
         /// Finds an element by the name its XAML file gave it, else by Name among the descendants.
@@ -191,38 +178,9 @@ namespace Windows.UI.Xaml
         /// </summary>
         internal void RaiseLoaded()
         {
-            Loaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+            Loaded?.Invoke(this, new RoutedEventArgs());
             foreach (var child in GetChildren())
                 (child as FrameworkElement)?.RaiseLoaded();
-        }
-
-        internal void RaiseUnloaded()
-        {
-            Unloaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
-        }
-    }
-
-    /// <summary>
-    /// Space around an element (accepted, no layout).
-    /// </summary>
-    public struct Thickness
-    {
-        public double Left, Top, Right, Bottom;
-
-        public Thickness(double uniform) : this(uniform, uniform, uniform, uniform) { }
-
-        public Thickness(double left, double top, double right, double bottom)
-        {
-            Left = left; Top = top; Right = right; Bottom = bottom;
-        }
-
-        /// <summary>
-        /// Reads "u", "h,v" or "l,t,r,b".
-        /// </summary>
-        public static Thickness Parse(string s)
-        {
-            var p = Array.ConvertAll(s.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries), v => double.Parse(v, global::System.Globalization.CultureInfo.InvariantCulture));
-            return p.Length == 1 ? new Thickness(p[0]) : p.Length == 2 ? new Thickness(p[0], p[1], p[0], p[1]) : new Thickness(p[0], p[1], p[2], p[3]);
         }
     }
 

@@ -7,7 +7,7 @@ using Windows.UI.Xaml.Markup;
 namespace Windows.UI.Xaml
 {
     /// <summary>
-    /// Resources by key, with merged dictionaries looked up after the own entries.
+    /// Resources by key.
     /// </summary>
     public class ResourceDictionary : Dictionary<object, object>
     {
@@ -15,8 +15,6 @@ namespace Windows.UI.Xaml
         /// Resources the system theme provides, found through the application's resources.
         /// </summary>
         internal ResourceDictionary Fallback;
-
-        public IList<ResourceDictionary> MergedDictionaries { get; } = new List<ResourceDictionary>();
 
         public new object this[object key]
         {
@@ -30,17 +28,12 @@ namespace Windows.UI.Xaml
         }
 
         /// <summary>
-        /// Looks a key up in this dictionary, its merged dictionaries, then the theme's resources.
+        /// Looks a key up in this dictionary, then in the theme's resources.
         /// </summary>
-        public bool TryGetResource(object key, out object value)
+        internal bool TryGetResource(object key, out object value)
         {
             if (TryGetValue(key, out value))
                 return true;
-            for (int i = MergedDictionaries.Count - 1; i >= 0; i--)
-            {
-                if (MergedDictionaries[i].TryGetResource(key, out value))
-                    return true;
-            }
             return Fallback != null && Fallback.TryGetResource(key, out value);
         }
     }
@@ -87,11 +80,6 @@ namespace Windows.UI.Xaml
         public static IList<VisualStateGroup> GetVisualStateGroups(FrameworkElement obj)
         {
             return groups.GetValue(obj, k => new List<VisualStateGroup>());
-        }
-
-        public static bool GoToState(Controls.Control control, string stateName, bool useTransitions)
-        {
-            return true;
         }
     }
 }

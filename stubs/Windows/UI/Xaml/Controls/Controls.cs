@@ -14,10 +14,6 @@ namespace Windows.UI.Xaml.Controls
     {
         bool isEnabled = true;
         public bool IsEnabled { get => isEnabled; set => Set(ref isEnabled, value); }
-        public double FontSize { get; set; } = 15;
-        public Brush Foreground { get; set; }
-        public Brush Background { get; set; }
-        public Thickness Padding { get; set; }
     }
 
     /// <summary>
@@ -107,7 +103,6 @@ namespace Windows.UI.Xaml.Controls
         }
 
         public UIElementCollection Children { get; }
-        public Brush Background { get; set; }
 
         public override IEnumerable<object> GetChildren() => Children;
     }
@@ -141,87 +136,23 @@ namespace Windows.UI.Xaml.Controls
         public Orientation Orientation { get; set; }
     }
 
-    [ContentProperty(Name = nameof(Child))]
-    public class Border : FrameworkElement
-    {
-        UIElement child;
-
-        public UIElement Child
-        {
-            get => child;
-            set
-            {
-                child = value;
-                Adopt(value);
-            }
-        }
-
-        public Brush Background { get; set; }
-        public Thickness Padding { get; set; }
-
-        public override IEnumerable<object> GetChildren()
-        {
-            if (child != null)
-                yield return child;
-        }
-    }
-
     [ContentProperty(Name = nameof(Text))]
     public class TextBlock : FrameworkElement
     {
         string text = string.Empty;
         public string Text { get => text; set => Set(ref text, value ?? string.Empty); }
-        public double FontSize { get; set; } = 15;
-        public TextWrapping TextWrapping { get; set; } = TextWrapping.NoWrap;
-        public Brush Foreground { get; set; }
     }
-
-    public class TextChangedEventArgs : RoutedEventArgs
-    {
-    }
-
-    public delegate void TextChangedEventHandler(object sender, TextChangedEventArgs e);
 
     public class TextBox : Control
     {
         string text = string.Empty;
-
-        public string Text
-        {
-            get => text;
-            set
-            {
-                if (Set(ref text, value ?? string.Empty))
-                    TextChanged?.Invoke(this, new TextChangedEventArgs { OriginalSource = this });
-            }
-        }
-
-        public object Header { get; set; }
-        public string PlaceholderText { get; set; }
-        public bool IsReadOnly { get; set; }
-        public TextWrapping TextWrapping { get; set; } = TextWrapping.NoWrap;
-
-        public event TextChangedEventHandler TextChanged;
+        public string Text { get => text; set => Set(ref text, value ?? string.Empty); }
     }
 
     public class PasswordBox : Control
     {
         string password = string.Empty;
-
-        public string Password
-        {
-            get => password;
-            set
-            {
-                if (Set(ref password, value ?? string.Empty))
-                    PasswordChanged?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
-            }
-        }
-
-        public object Header { get; set; }
-        public string PlaceholderText { get; set; }
-
-        public event RoutedEventHandler PasswordChanged;
+        public string Password { get => password; set => Set(ref password, value ?? string.Empty); }
     }
 
     public class ToggleSwitch : Control
@@ -234,13 +165,11 @@ namespace Windows.UI.Xaml.Controls
             set
             {
                 if (Set(ref isOn, value))
-                    Toggled?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+                    Toggled?.Invoke(this, new RoutedEventArgs());
             }
         }
 
         public object Header { get; set; }
-        public object OnContent { get; set; } = "On";
-        public object OffContent { get; set; } = "Off";
 
         public event RoutedEventHandler Toggled;
     }
@@ -254,12 +183,6 @@ namespace Windows.UI.Xaml.Controls
 
         bool isIndeterminate;
         public bool IsIndeterminate { get => isIndeterminate; set => Set(ref isIndeterminate, value); }
-    }
-
-    public class ProgressRing : Control
-    {
-        bool isActive;
-        public bool IsActive { get => isActive; set => Set(ref isActive, value); }
     }
 
     /// <summary>
@@ -297,37 +220,22 @@ namespace Windows.UI.Xaml.Controls
 
     public class ListView : ItemsControl
     {
-        object selectedItem;
-        public object SelectedItem { get => selectedItem; set => Set(ref selectedItem, value); }
     }
 
     public class IconElement : FrameworkElement
     {
-        public Brush Foreground { get; set; }
     }
 
     public class SymbolIcon : IconElement
     {
         Symbol symbol;
 
-        public SymbolIcon()
-        {
-        }
-
-        public SymbolIcon(Symbol symbol)
-        {
-            this.symbol = symbol;
-        }
-
         public Symbol Symbol { get => symbol; set => Set(ref symbol, value); }
     }
 
     public enum Symbol
     {
-        Previous = 57600, Next, Play, Pause, Edit, Save, Clear, Delete, Remove, Add, Cancel, Accept, More,
-        Redo, Undo, Home, Up, Forward, Back, Favorite, Camera, Setting, Video, Sync, Download, Mail,
-        Find, Help, Upload, Emoji, Flag, Refresh, Globe, Contact, Account, Map, Message, Phone, Target,
-        Zoom, Important, Admin, Library, Document, Folder, Permissions, World, View, List, Send, People,
+        Map, Setting, Home, Contact, Account,
     }
 
     public class ScrollViewer : ContentControl

@@ -43,22 +43,15 @@ namespace Windows.UI.Xaml.Controls
         readonly Dictionary<Type, Page> cache = new Dictionary<Type, Page>();
         object currentParameter;
 
+        Type currentType;
+
         public event NavigationEventHandler Navigated;
         public event NavigatingCancelEventHandler Navigating;
-        public event NavigationFailedEventHandler NavigationFailed;
 
         public IList<PageStackEntry> BackStack { get; } = new List<PageStackEntry>();
-        public IList<PageStackEntry> ForwardStack { get; } = new List<PageStackEntry>();
-        public int BackStackDepth => BackStack.Count;
         public bool CanGoBack => BackStack.Count > 0;
-        public bool CanGoForward => ForwardStack.Count > 0;
-        public Type CurrentSourcePageType { get; private set; }
-        public Type SourcePageType { get => CurrentSourcePageType; set => Navigate(value); }
-        public int CacheSize { get; set; } = 10;
 
-        public bool Navigate(Type sourcePageType) => Navigate(sourcePageType, null);
-
-        public bool Navigate(Type sourcePageType, object parameter, object infoOverride = null)
+        public bool Navigate(Type sourcePageType, object parameter)
         {
             return Go(sourcePageType, parameter, NavigationMode.New);
         }
@@ -71,17 +64,9 @@ namespace Windows.UI.Xaml.Controls
             Go(entry.SourcePageType, entry.Parameter, NavigationMode.Back);
         }
 
-        public void GoForward()
-        {
-            if (!CanGoForward)
-                throw new InvalidOperationException("The frame has no page to go forward to.");
-            var entry = ForwardStack[ForwardStack.Count - 1];
-            Go(entry.SourcePageType, entry.Parameter, NavigationMode.Forward);
-        }
-
         /// <summary>
         /// Navigating event, the old page's OnNavigatingFrom (either may cancel), the new page
-        /// (cached or created), the old page's OnNavigatedFrom, the stacks, Navigated, then the
+        /// (cached or created), the old page's OnNavigatedFrom, the back stack, Navigated, then the
         /// new page's OnNavigatedTo and Loaded.
         /// </summary>
         bool Go(Type type, object parameter, NavigationMode mode)
@@ -94,50 +79,21 @@ namespace Windows.UI.Xaml.Controls
             if (navigating.Cancel)
                 return false;
 
-            Page page;
-            try
-            {
-                page = CreatePage(type);
-            }
-            catch (Exception ex)
-            {
-                var failed = new NavigationFailedEventArgs { Exception = ex, SourcePageType = type };
-                NavigationFailed?.Invoke(this, failed);
-                if (failed.Handled)
-                    return false;
-                throw;
-            }
-
+            var page = CreatePage(type);
             var args = new NavigationEventArgs { Content = page, NavigationMode = mode, Parameter = parameter, SourcePageType = type };
             if (oldPage != null)
             {
                 oldPage.RaiseNavigatedFrom(args);
-                oldPage.RaiseUnloaded();
                 if (oldPage.NavigationCacheMode == NavigationCacheMode.Disabled)
                     cache.Remove(oldPage.GetType());
             }
 
-            var current = CurrentSourcePageType == null ? null : new PageStackEntry(CurrentSourcePageType, currentParameter, null);
-            if (mode == NavigationMode.New)
-            {
-                if (current != null)
-                    BackStack.Add(current);
-                ForwardStack.Clear();
-            }
-            else if (mode == NavigationMode.Back)
-            {
+            if (mode == NavigationMode.Back)
                 BackStack.RemoveAt(BackStack.Count - 1);
-                if (current != null)
-                    ForwardStack.Add(current);
-            }
-            else if (mode == NavigationMode.Forward)
-            {
-                ForwardStack.RemoveAt(ForwardStack.Count - 1);
-                if (current != null)
-                    BackStack.Add(current);
-            }
+            else if (currentType != null)
+                BackStack.Add(new PageStackEntry(currentType, currentParameter));
 
-            CurrentSourcePageType = type;
+            currentType = type;
             currentParameter = parameter;
             page.Frame = this;
             Content = page;
@@ -168,16 +124,4 @@ namespace Windows.UI.Xaml.Controls
             return page;
         }
     }
-}
-
-namespace Windows.UI.Xaml.Navigation
-{
-    public sealed class NavigationFailedEventArgs : EventArgs
-    {
-        public Exception Exception { get; internal set; }
-        public bool Handled { get; set; }
-        public Type SourcePageType { get; internal set; }
-    }
-
-    public delegate void NavigationFailedEventHandler(object sender, NavigationFailedEventArgs e);
 }

@@ -15,9 +15,7 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Xml;
 using System.Xml.Linq;
-using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Data;
-using Windows.UI.Xaml.Media;
 
 namespace Windows.UI.Xaml.Markup
 {
@@ -454,10 +452,6 @@ namespace Windows.UI.Xaml.Markup
                 return new Uri(s, UriKind.RelativeOrAbsolute);
             if (t == typeof(TimeSpan))
                 return TimeSpan.Parse(s, CultureInfo.InvariantCulture);
-            if (typeof(Brush).IsAssignableFrom(t))
-                return new SolidColorBrush(Color.Parse(s));
-            if (typeof(IconElement).IsAssignableFrom(t))
-                return new SymbolIcon((Symbol)Enum.Parse(typeof(Symbol), s, true));
             var parse = t.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null);
             if (parse != null)
                 return parse.Invoke(null, new object[] { s });

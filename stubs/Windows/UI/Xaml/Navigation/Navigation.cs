@@ -13,7 +13,6 @@ namespace Windows.UI.Xaml.Navigation
         public NavigationMode NavigationMode { get; internal set; }
         public object Parameter { get; internal set; }
         public Type SourcePageType { get; internal set; }
-        public Uri Uri { get; set; }
     }
 
     public sealed class NavigatingCancelEventArgs : EventArgs
@@ -33,7 +32,7 @@ namespace Windows.UI.Xaml.Navigation
     /// </summary>
     public sealed class PageStackEntry
     {
-        public PageStackEntry(Type sourcePageType, object parameter, object navigationTransitionInfo)
+        public PageStackEntry(Type sourcePageType, object parameter)
         {
             SourcePageType = sourcePageType;
             Parameter = parameter;

@@ -28,7 +28,7 @@ namespace Windows.UI.Xaml.Controls.Primitives
 
         protected virtual void OnClick()
         {
-            Click?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+            Click?.Invoke(this, new RoutedEventArgs());
             if (command != null && command.CanExecute(CommandParameter))
                 command.Execute(CommandParameter);
         }
@@ -43,9 +43,6 @@ namespace Windows.UI.Xaml.Controls.Primitives
 
         public event RoutedEventHandler Checked;
         public event RoutedEventHandler Unchecked;
-        public event RoutedEventHandler Indeterminate;
-
-        public bool IsThreeState { get; set; }
 
         public bool? IsChecked
         {
@@ -54,13 +51,10 @@ namespace Windows.UI.Xaml.Controls.Primitives
             {
                 if (!Set(ref isChecked, value))
                     return;
-                var args = new RoutedEventArgs { OriginalSource = this };
                 if (value == true)
-                    Checked?.Invoke(this, args);
+                    Checked?.Invoke(this, new RoutedEventArgs());
                 else if (value == false)
-                    Unchecked?.Invoke(this, args);
-                else
-                    Indeterminate?.Invoke(this, args);
+                    Unchecked?.Invoke(this, new RoutedEventArgs());
             }
         }
 
@@ -72,7 +66,7 @@ namespace Windows.UI.Xaml.Controls.Primitives
 
         protected virtual void OnToggle()
         {
-            IsChecked = isChecked == true ? (IsThreeState ? (bool?)null : false) : isChecked == false;
+            IsChecked = isChecked != true;
         }
     }
 
