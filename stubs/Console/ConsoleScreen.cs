@@ -6,6 +6,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Windows.UI.Core;
@@ -224,15 +225,14 @@ namespace Stubs
         }
 
         /// <summary>
-        /// The texts an element shows: its own (Label, Content, Header, Text), else those of the
-        /// elements inside it.
+        /// The texts an element shows: its own, else those of the elements inside it.
         /// </summary>
         static IEnumerable<string> Texts(object e)
         {
-            var own = Details(e);
+            var own = OwnText(e);
             if (own != null)
                 return new[] { own };
-            return Visible(e).Skip(1).Select(Details).Where(d => d != null);
+            return Visible(e).Skip(1).Select(OwnText).Where(d => d != null);
         }
 
         /// <summary>
@@ -314,20 +314,34 @@ namespace Stubs
         }
 
         /// <summary>
-        /// What an element shows of its own, from the properties the screen knows.
+        /// The text an element shows itself (Header, Label, Text, text Content), or null.
+        /// </summary>
+        static string OwnText(object node)
+        {
+            var parts = new List<string>();
+            foreach (var name in new[] { "Header", "Label", "Text", "Content" })
+            {
+                PropertyInfo property = null;
+                for (var t = node.GetType(); t != null && property == null; t = t.BaseType)
+                    property = t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                var value = property?.GetIndexParameters().Length == 0 ? property.GetValue(node) : null;
+                if (value is string s && s.Length > 0)
+                    parts.Add(s);
+                else if (value != null && !(value is UIElement) && !(value is string) && name != "Content")
+                    parts.Add(value.ToString());
+            }
+            return parts.Count == 0 ? null : string.Join(" ", parts);
+        }
+
+        /// <summary>
+        /// What an element shows of its own: its text and state.
         /// </summary>
         static string Details(object node)
         {
             var parts = new List<string>();
-            var type = node.GetType();
-            foreach (var property in new[] { "Header", "Label", "Text", "Content" })
-            {
-                var value = type.GetProperty(property)?.GetValue(node);
-                if (value is string s && s.Length > 0)
-                    parts.Add(s);
-                else if (value != null && !(value is UIElement) && !(value is string) && property != "Content")
-                    parts.Add(value.ToString());
-            }
+            var text = OwnText(node);
+            if (text != null)
+                parts.Add(text);
             switch (node)
             {
                 case PasswordBox box when box.Password.Length > 0:
