@@ -91,9 +91,9 @@ namespace ValneTro.Services {
                     // MCC is cast without a null check, unlike the other fields.
                     if (cell.CellInfoLTE != null && cell.CellInfoLTE.MNC != null && cell.CellInfoLTE.CellID != null && cell.CellInfoLTE.RSRP != null && cell.CellInfoLTE.TAC != null) {
                         var row = GetNewRow();
-                        row.MCC = (uint)cell.CellInfoLTE.MCC;
-                        row.MNC = (uint)cell.CellInfoLTE.MNC;
-                        row.LAC = (uint)cell.CellInfoLTE.TAC;
+                        row.MCC = (int)cell.CellInfoLTE.MCC;
+                        row.MNC = (int)cell.CellInfoLTE.MNC;
+                        row.LAC = (int)cell.CellInfoLTE.TAC;
                         row.CID = (uint)cell.CellInfoLTE.CellID;
                         row.Signal = (int)cell.CellInfoLTE.RSRP;
                         row.ARFCN = cell.CellInfoLTE.EARFCN;
@@ -118,9 +118,9 @@ namespace ValneTro.Services {
                     }
                     if (cell.CellInfoUMTS != null && cell.CellInfoUMTS.MNC != null && cell.CellInfoUMTS.CellID != null && cell.CellInfoUMTS.RSCP != null && cell.CellInfoUMTS.LAC != null) {
                         var row = GetNewRow();
-                        row.MCC = (uint)cell.CellInfoUMTS.MCC;
-                        row.MNC = (uint)cell.CellInfoUMTS.MNC;
-                        row.LAC = (uint)cell.CellInfoUMTS.LAC;
+                        row.MCC = (int)cell.CellInfoUMTS.MCC;
+                        row.MNC = (int)cell.CellInfoUMTS.MNC;
+                        row.LAC = (int)cell.CellInfoUMTS.LAC;
                         row.CID = (uint)cell.CellInfoUMTS.CellID;
                         row.Signal = (int)cell.CellInfoUMTS.RSCP;
                         row.ARFCN = cell.CellInfoUMTS.UARFCN;
@@ -142,9 +142,9 @@ namespace ValneTro.Services {
                     }
                     if (cell.CellInfoGSM != null && cell.CellInfoGSM.MNC != null && cell.CellInfoGSM.CellID != null && cell.CellInfoGSM.RxLevel != null && cell.CellInfoGSM.LAC != null) {
                         var row = GetNewRow();
-                        row.MCC = (uint)cell.CellInfoGSM.MCC;
-                        row.MNC = (uint)cell.CellInfoGSM.MNC;
-                        row.LAC = (uint)cell.CellInfoGSM.LAC;
+                        row.MCC = (int)cell.CellInfoGSM.MCC;
+                        row.MNC = (int)cell.CellInfoGSM.MNC;
+                        row.LAC = (int)cell.CellInfoGSM.LAC;
                         // The BSID is shifted into the upper 16 bits and ORed with the cell ID.
                         // For example, BSID 3 and cell ID 5 give 3 << 16 | 5 = 196613. A null BSID
                         // counts as 0.
