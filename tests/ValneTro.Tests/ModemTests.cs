@@ -3,9 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using OemCellularIF;
 using Stubs;
 using ValneTro.Native;
+using ValneTro.Services;
+using ValneTro.ViewModels;
+using Windows.UI.Xaml.Navigation;
 using Xunit;
 
 namespace ValneTro.Tests
@@ -43,6 +47,30 @@ namespace ValneTro.Tests
         {
             var callback = (IPositionInfoCompletion)typeof(ModemAccess).GetField("oemCellApi", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modem);
             callback.OnGetPositionInfoCompletion(result, ref info, 1);
+        }
+
+        [Fact]
+        public async Task ReadingsOfEachSystemBecomeTheMainPagesCells()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, "{\"modemCount\": 2, \"steps\": [" +
+                "{\"position\": {}, \"modems\": [{\"systemType\": 16, \"lte\": {\"CELLID\": 1234567, \"EARFCN\": 1300, \"PHYSCELLID\": 7, \"RSRP\": -84}," +
+                " \"lteNeighbours\": [{\"EARFCN\": 6300, \"PHYSCELLID\": 325}], \"gsmNeighbours\": [{\"ARFCN\": 31, \"BSID\": 5}]}," +
+                " {\"systemType\": 8, \"umts\": {\"CELLID\": 262895917, \"UARFCN\": 10588, \"PRIMARY_SC\": 17}, \"umtsNeighbours\": [{\"UARFCN\": 10613, \"PRIMARY_SC\": 18}]}]}," +
+                "{\"position\": {}, \"modems\": [{\"systemType\": 4, \"gsm\": {\"MCC\": 262, \"MNC\": 1, \"LAC\": 841, \"CELLID\": 5, \"ARFCN\": 24, \"BSID\": 37}}]}]}");
+            Drive.Instance.Load(path);
+            File.Delete(path);
+            var viewModel = new MainPageViewModel();
+            await viewModel.OnNavigatedToAsync(null, NavigationMode.New, new Dictionary<string, object>());
+            ValneTroService.Instance.Modem.Init();
+
+            ValneTroService.Instance.Modem.GetModemInfo();
+            ValneTroService.Instance.Modem.GetModemInfo();
+            await viewModel.OnNavigatedFromAsync(new Dictionary<string, object>(), false);
+
+            Assert.Equal(new[] { "eNB ID 4822 Cell 135 - LTE", "Cell 31021 - UMTS", "Cell 5 - GSM", "UNKNOWN - LTE", "Cell UNKNOWN - GSM", "Cell UNKNOWN - UMTS" },
+                viewModel.Neighbors.Select(c => c.Cell));
+            Assert.Contains("Band: 20 - EU Digital Dividend", viewModel.Neighbors[3].AdditionalInfo);
         }
 
         [Fact]
