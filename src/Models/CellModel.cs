@@ -382,7 +382,7 @@ namespace ValneTro.Models
 
             if (CellID != null)
             {
-                AdditionalInfo += $"{Environment.NewLine}LTE Cell Identity: {cellInfo.CellID}";
+                AdditionalInfo += $"{Environment.NewLine}LTE Cell Identity: {CellID}";
             }
 
             if (ARFCN != null)

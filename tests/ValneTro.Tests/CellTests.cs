@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using ValneTro.Models;
+using ValneTro.Native;
 using Xunit;
 
 namespace ValneTro.Tests
@@ -43,6 +44,18 @@ namespace ValneTro.Tests
             Assert.True(Cell(CellSystemType.GSM, true, 5).Equals(Cell(CellSystemType.GSM, true, 5)));
             Assert.False(Cell(CellSystemType.GSM, true, 5).Equals(Cell(CellSystemType.GSM, true, 5, lac: 842)));
             Assert.True(Cell(CellSystemType.GSM, true, 5).Equals(Cell(CellSystemType.GSM, true, 5, lac: 842, mcc: null)));
+        }
+
+        [Fact]
+        public void ReportWithoutCellIdKeepsTheKnownIdentity()
+        {
+            var cell = new CellModel();
+            cell.FromCellDataLTE(new LTECellInfo { CellID = 5635841, EARFCN = 1300 });
+
+            cell.FromCellDataLTE(new LTECellInfo { EARFCN = 1300, PCI = 211 });
+
+            Assert.Equal("eNB ID 22015 Cell 1 - LTE", cell.Cell);
+            Assert.Contains("LTE Cell Identity: 5635841", cell.AdditionalInfo);
         }
 
         [Fact]
