@@ -53,7 +53,8 @@ namespace Stubs
         public List<Dictionary<string, long>> UmtsNeighbours { get; set; } = new List<Dictionary<string, long>>();
         public List<Dictionary<string, long>> GsmNeighbours { get; set; } = new List<Dictionary<string, long>>();
         /// <summary>
-        /// Null when the RIL driver has no registration status for the modem in this step.
+        /// Null when the step gives none: the RIL driver keeps reporting the modem's last status (a
+        /// modem never given one has none).
         /// </summary>
         public DriveRegStatus RegStatus { get; set; }
     }
@@ -115,8 +116,7 @@ namespace Stubs
                 ModemCount = file.ModemCount;
                 Steps = file.Steps;
                 polled = false;
-                // STUB-CALL h-natives: the RIL driver bridge learns the number of modems.
-                // RilDriver.SetModemCount(ModemCount);
+                RilDriver.SetModemCount(ModemCount);
                 Enter(0);
             }
         }
@@ -143,8 +143,10 @@ namespace Stubs
             for (int i = 0; i < ModemCount; i++)
             {
                 var reg = Current.Modem(i).RegStatus;
-                // STUB-CALL h-natives: the RIL driver reports the step's registration status.
-                // RilDriver.SetRegStatus(i, reg.SystemType, reg.GsmKind, reg.UmtsKind, reg.LteKind, reg.Operator);
+                if (reg != null)
+                {
+                    RilDriver.SetRegStatus(i, reg.SystemType, reg.GsmKind, reg.UmtsKind, reg.LteKind, reg.Operator);
+                }
             }
             StepChanged?.Invoke(this, EventArgs.Empty);
         }
