@@ -110,7 +110,7 @@ namespace ValneTro.Services {
                             row.SubSystem = "LTE";
                         }
                         // Falls back to "MCC-MNC", for example 262-1.
-                        if (row.Provider == "") {
+                        if (string.IsNullOrEmpty(row.Provider)) {
                             row.Provider = row.MCC + "-" + row.MNC;
                         }
                         row.IsNeighbour = cell.IsNeighbor;
@@ -134,7 +134,7 @@ namespace ValneTro.Services {
                             row.SubSystem = "UMTS";
                         }
 
-                        if (row.Provider == "") {
+                        if (string.IsNullOrEmpty(row.Provider)) {
                             row.Provider = row.MCC + "-" + row.MNC;
                         }
                         row.IsNeighbour = cell.IsNeighbor;
@@ -161,7 +161,7 @@ namespace ValneTro.Services {
                             // Non-serving GSM rows are labelled "GPRS", not "GSM".
                             row.SubSystem = "GPRS";
                         }
-                        if (row.Provider == "") {
+                        if (string.IsNullOrEmpty(row.Provider)) {
                             row.Provider = row.MCC + "-" + row.MNC;
                         }
                         row.IsNeighbour = cell.IsNeighbor;

@@ -18,6 +18,7 @@ namespace Windows.UI.Core
     {
         readonly Queue<Action> queue = new Queue<Action>();
         Thread thread;
+        SynchronizationContext previous;
 
         /// <summary>
         /// The dispatcher of the one window.
@@ -59,32 +60,31 @@ namespace Windows.UI.Core
         }
 
         /// <summary>
-        /// Runs the handler on the UI thread when nothing else waits.
-        /// </summary>
-        public Task RunIdleAsync(IdleDispatchedHandler agileCallback)
-        {
-            return RunAsync(CoreDispatcherPriority.Idle, () => agileCallback(new IdleDispatchedHandlerArgs()));
-        }
-
-        /// <summary>
         /// Makes the calling thread the UI thread, with a synchronization context posting to the queue.
         /// </summary>
         internal void Attach()
         {
             thread = Thread.CurrentThread;
+            previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext(this));
         }
 
         internal void Detach()
         {
             thread = null;
-            SynchronizationContext.SetSynchronizationContext(null);
+            SynchronizationContext.SetSynchronizationContext(previous);
             lock (queue)
                 queue.Clear();
         }
 
         internal void Post(Action work)
         {
+            if (thread == null)
+            {
+                // The loop has ended: late continuations run on the thread pool.
+                ThreadPool.QueueUserWorkItem(s => work());
+                return;
+            }
             lock (queue)
             {
                 queue.Enqueue(work);
@@ -136,12 +136,5 @@ namespace Windows.UI.Core
 
             public override SynchronizationContext CreateCopy() => this;
         }
-    }
-
-    public delegate void IdleDispatchedHandler(IdleDispatchedHandlerArgs e);
-
-    public sealed class IdleDispatchedHandlerArgs
-    {
-        public bool IsDispatcherIdle => true;
     }
 }

@@ -15,9 +15,7 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Xml;
 using System.Xml.Linq;
-using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Data;
-using Windows.UI.Xaml.Media;
 
 namespace Windows.UI.Xaml.Markup
 {
@@ -454,10 +452,6 @@ namespace Windows.UI.Xaml.Markup
                 return new Uri(s, UriKind.RelativeOrAbsolute);
             if (t == typeof(TimeSpan))
                 return TimeSpan.Parse(s, CultureInfo.InvariantCulture);
-            if (typeof(Brush).IsAssignableFrom(t))
-                return new SolidColorBrush(Color.Parse(s));
-            if (typeof(IconElement).IsAssignableFrom(t))
-                return new SymbolIcon((Symbol)Enum.Parse(typeof(Symbol), s, true));
             var parse = t.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null);
             if (parse != null)
                 return parse.Invoke(null, new object[] { s });
@@ -578,8 +572,8 @@ namespace Windows.UI.Xaml.Markup
                         throw new NullReferenceException("x:Bind " + m.Positional + ": the path is null");
                     return CallMethod(target, FindMethod(target.GetType(), path[path.Length - 1], args.Length) ?? throw new MissingMethodException(target.GetType().Name, path[path.Length - 1]), args);
                 };
-                if (path.Length == 1 && component != null && FindMethod(component.GetType(), value, parameters.Length) == null)
-                    throw Error(ctx, a, "no method " + value + " on " + component.GetType().Name);
+                if (path.Length == 1 && component != null && FindMethod(component.GetType(), path[0], parameters.Length) == null)
+                    throw Error(ctx, a, "no method " + path[0] + " on " + component.GetType().Name);
             }
             else
             {
