@@ -182,7 +182,6 @@ namespace ValneTro.Services {
                 Altitude = _location.Position.Point.Position.Altitude,
                 Version = App.AppVersionString,
                 Uploaded = false,
-                Provider = "",
                 Date = DateTime.UtcNow
             };
         }
