@@ -24,6 +24,11 @@ namespace ValneTro.Services
         public static ValneTroService Instance { get; } = Instance ?? new ValneTroService();
         public bool RilApiWorks { get; private set; }
         private bool runtask = true;
+        /// <summary>
+        /// The callbacks handed to the RIL are kept here so they live as long as the handles.
+        /// </summary>
+        private RILRESULTCALLBACK resultCallback;
+        private RILNOTIFYCALLBACK notifyCallback;
 
         private ValneTroService()
         {
@@ -76,11 +81,13 @@ namespace ValneTro.Services
                         RilRegStatuses = new Dictionary<int, RILREGSTATUSINFO>();
 
                         UInt32 dwIndex = 0;
+                        resultCallback = rilResultCallback;
+                        notifyCallback = rilNotifyCallback;
                         for (uint cid = 0; cid < cntModems; ++cid)
                         {
                             // The handle for modem cid is written into hRils[cid]. The callbacks
                             // find the modem again by this slot.
-                            hr = NativeMethods.RIL_Initialize(cid + 1, rilResultCallback, rilNotifyCallback, ref dwIndex, 0u, new IntPtr(cid), IntPtr.Zero, ref hRils[cid]);
+                            hr = NativeMethods.RIL_Initialize(cid + 1, resultCallback, notifyCallback, ref dwIndex, 0u, new IntPtr(cid), IntPtr.Zero, ref hRils[cid]);
 
                             if (hr != 0)
                             {
