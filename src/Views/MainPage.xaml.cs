@@ -60,17 +60,17 @@ namespace ValneTro.Views
                             bool showPopup = false;
                             if (v.Length > 2)
                             {
-                                if (curVer.Major < UInt16.Parse(v[0]))
+                                if (curVer.Major != UInt16.Parse(v[0]))
                                 {
-                                    showPopup = true;
+                                    showPopup = curVer.Major < UInt16.Parse(v[0]);
                                 }
-                                else if (curVer.Minor < UInt16.Parse(v[1]))
+                                else if (curVer.Minor != UInt16.Parse(v[1]))
                                 {
-                                    showPopup = true;
+                                    showPopup = curVer.Minor < UInt16.Parse(v[1]);
                                 }
-                                else if (curVer.Build < UInt16.Parse(v[2]))
+                                else if (curVer.Build != UInt16.Parse(v[2]))
                                 {
-                                    showPopup = true;
+                                    showPopup = curVer.Build < UInt16.Parse(v[2]);
                                 }
                                 else if (v.Length > 3 && curVer.Revision < UInt16.Parse(v[3]))
                                 {
@@ -103,11 +103,11 @@ namespace ValneTro.Views
                         }
                     }
                 }
-
-                await Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () => accountButton.IsChecked = SettingsService.Instance.LoginToken != string.Empty);
             }
             catch { }
             #endregion
+
+            await Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () => accountButton.IsChecked = SettingsService.Instance.LoginToken != string.Empty);
         }
 
         async void uploadButton_Click(object sender, RoutedEventArgs e)
