@@ -55,7 +55,7 @@ namespace ValneTro.Tests
         public void ReportedCellsBecomeRows()
         {
             db.Start();
-            Report(Lte(-84), Umts(), Gsm());
+            Report(Lte(-84), Umts(), Gsm(), new ModemInfo { IsNeighbor = true, CellInfoLTE = new LTECellInfo { EARFCN = 1300, RSRP = -99 } });
 
             var rows = db.GetRowsToUpload();
             Assert.Equal(new[] { "LTE LTE 262-1 False 5635841 211", "UMTS UMTS 262-2 True 262895917 17", "GSM GPRS 262-3 True 196613 3" },
