@@ -37,6 +37,7 @@ namespace ValneTro.Tests
 
         public RecordingTests()
         {
+            // The app's constructor sets the version string the rows carry.
             if (App.AppVersionString == null)
             {
                 new App();
