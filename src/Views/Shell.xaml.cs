@@ -1,5 +1,7 @@
 using Template10.Controls;
 using Template10.Services.NavigationService;
+using ValneTro.Services.SettingsServices;
+using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 
 namespace ValneTro.Views
@@ -14,7 +16,7 @@ namespace ValneTro.Views
 
         /// <summary>
         /// Builds the menu around the navigation service's frame, with buttons that open the main
-        /// page and the settings part of the settings page.
+        /// page and the settings part of the settings page, shown as the settings say.
         /// </summary>
         public Shell(INavigationService navigationService)
         {
@@ -24,6 +26,8 @@ namespace ValneTro.Views
             menuSettingsButton.PageParameter = 0;
             HamburgerMenu = MyHamburgerMenu;
             MyHamburgerMenu.NavigationService = navigationService;
+            MyHamburgerMenu.HamburgerButtonVisibility = SettingsService.Instance.ShowHamburgerButton ? Visibility.Visible : Visibility.Collapsed;
+            MyHamburgerMenu.IsFullScreen = SettingsService.Instance.IsFullScreen;
         }
     }
 }

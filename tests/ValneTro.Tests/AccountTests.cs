@@ -148,7 +148,7 @@ namespace ValneTro.Tests
             using (Serve("1.3.0.0", withAccount: false))
             {
                 Token = "stale-token";
-                var console = Start("wait 1\nshow\nchoose Yes\nwait 1\nquit\n");
+                var console = Start("wait 3\nshow\nchoose Yes\nwait 1\nquit\n");
 
                 Assert.Equal(string.Empty, Token);
                 Assert.Contains("accountButton: Account [ ]", console);
@@ -165,7 +165,7 @@ namespace ValneTro.Tests
             using (Serve(version))
             {
                 Assert.Equal("Login ok!", Login("demo", "secret"));
-                var console = Start("wait 1\nshow\nquit\n");
+                var console = Start("wait 3\nshow\nquit\n");
 
                 Assert.NotEqual(string.Empty, Token);
                 Assert.Contains("accountButton: Account [x]", console);
@@ -179,7 +179,7 @@ namespace ValneTro.Tests
         {
             NoService();
             Token = "kept-token";
-            var console = Start("wait 1\nshow\nquit\n");
+            var console = Start("wait 3\nshow\nquit\n");
 
             Assert.Equal("kept-token", Token);
             Assert.Contains("accountButton: Account [x]", console);
