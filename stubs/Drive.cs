@@ -118,6 +118,7 @@ namespace Stubs
                 polled = false;
                 RilDriver.SetModemCount(ModemCount);
                 Enter(0);
+                HandRegStatuses(0);
             }
         }
 
@@ -134,21 +135,30 @@ namespace Stubs
                     Enter(StepIndex + 1);
                 }
                 polled = true;
+                HandRegStatuses(Math.Min(StepIndex + 1, Steps.Count - 1));
             }
         }
 
         private void Enter(int index)
         {
             StepIndex = index;
+            StepChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Hands the RIL driver the registration statuses of the step the next poll reads: the app
+        /// asks the driver for them just before it polls the modem.
+        /// </summary>
+        private void HandRegStatuses(int index)
+        {
             for (int i = 0; i < ModemCount; i++)
             {
-                var reg = Current.Modem(i).RegStatus;
+                var reg = Steps[index].Modem(i).RegStatus;
                 if (reg != null)
                 {
                     RilDriver.SetRegStatus(i, reg.SystemType, reg.GsmKind, reg.UmtsKind, reg.LteKind, reg.Operator);
                 }
             }
-            StepChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private class DriveFile

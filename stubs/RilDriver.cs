@@ -21,7 +21,8 @@ namespace Stubs
         private static extern void RilProxy_SetRegStatus(int modem, uint systemType, uint gsmKind, uint umtsKind, uint lteKind, [MarshalAs(UnmanagedType.LPWStr)] string operatorName);
 
         /// <summary>
-        /// Sets the number of modems the driver reports; modems are numbered from 0.
+        /// Sets the number of modems the driver reports, modems numbered from 0, and forgets the
+        /// statuses given so far.
         /// </summary>
         public static void SetModemCount(int count)
         {

@@ -77,10 +77,12 @@ static Handle *find(void *hRil)
     return slot >= 0 && slot < MAX_HANDLES && handles[slot].active ? &handles[slot] : NULL;
 }
 
+/* A new modem count starts a new drive: no modem has a status until it is given one. */
 void RilProxy_SetModemCount(int32_t count)
 {
     pthread_mutex_lock(&lock);
     modemCount = count < 0 ? 0 : count > MAX_MODEMS ? MAX_MODEMS : count;
+    memset(hasStatus, 0, sizeof hasStatus);
     pthread_mutex_unlock(&lock);
 }
 

@@ -1,21 +1,33 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading.Tasks;
+using Stubs;
+using ValneTro.Models;
 using ValneTro.Natives;
 using ValneTro.Services;
+using ValneTro.Services.SettingsServices;
 using Xunit;
 using SysType = OemCellularIF.RILSYSTEMTYPE;
 
 namespace ValneTro.Tests
 {
     /// <summary>
-    /// ValneTroService's RIL half: the subtype it names from a modem's registration status, and the
-    /// result callback that stores those statuses.
+    /// ValneTroService's RIL half: the subtype it names from a modem's registration status, the
+    /// result callback that stores those statuses, and the subtype in a recorded row.
     /// </summary>
     public class RilTests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static RilTests()
+        {
+            if (Environment.GetEnvironmentVariable("VALNETRO_LOCALSTATE") == null)
+                Environment.SetEnvironmentVariable("VALNETRO_LOCALSTATE", Directory.CreateTempSubdirectory("valnetro").FullName);
+        }
 
         /// <summary>
         /// A service of its own (not the shared Instance) with the RIL API marked as started.
@@ -96,6 +108,54 @@ namespace ValneTro.Tests
             {
                 Marshal.FreeHGlobal(data);
             }
+        }
+
+        [Fact]
+        public async Task ServingRowGetsSubtypeAndOperatorThroughTheWorker()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, "{\"modemCount\": 1, \"steps\": [{\"position\": {\"latitude\": 52.4, \"longitude\": 13.5, \"accuracy\": 5}, \"modems\": [{\"systemType\": 8," +
+                " \"umts\": {\"MCC\": 262, \"MNC\": 2, \"LAC\": 841, \"CELLID\": 262899999, \"UARFCN\": 10588, \"PRIMARY_SC\": 17, \"RSCP\": -71}," +
+                " \"regStatus\": {\"systemType\": 8, \"umtsKind\": 4, \"operator\": \"Vodafone.de\"}}]}]}");
+            Drive.Instance.Load(path);
+            File.Delete(path);
+            SettingsService.Instance.UseRilApi = true;
+            // A worker and a saver of the test's own (the shared worker may already run without the
+            // RIL); the shared saver pauses meanwhile.
+            bool sharedSaver = DbSavingService.Instance.IsRunning;
+            DbSavingService.Instance.Stop();
+            var service = (ValneTroService)Activator.CreateInstance(typeof(ValneTroService), true);
+            var saver = (DbSavingService)Activator.CreateInstance(typeof(DbSavingService), true);
+            typeof(DbSavingService).GetField("_ValneTro", Private).SetValue(saver, service);
+            List<CellDbRow> rows;
+            while ((rows = saver.GetRowsToUpload()).Count > 0)
+            {
+                saver.SetUploaded(rows.Select(r => r.Id).ToList());
+            }
+            CellDbRow row = null;
+            try
+            {
+                service.Init();
+                saver.Start();
+                // The first poll may come before the driver's first answer; a later one has it.
+                for (int i = 0; i < 60 && row?.SubSystem != "HSPA+"; i++)
+                {
+                    await Task.Delay(100);
+                    row = saver.GetRowsToUpload().LastOrDefault(r => r.CID == 262899999);
+                }
+            }
+            finally
+            {
+                saver.Stop();
+                service.Dispose();
+                saver.Dispose();
+                SettingsService.Instance.UseRilApi = false;
+                if (sharedSaver)
+                    DbSavingService.Instance.Start();
+                Drive.Instance.Load(Drive.DefaultPath);
+            }
+
+            Assert.Equal(("UMTS", "HSPA+", "Vodafone.de", false), (row?.System, row?.SubSystem, row?.Provider, row?.IsNeighbour));
         }
     }
 }
