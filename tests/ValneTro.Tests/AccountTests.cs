@@ -23,12 +23,6 @@ namespace ValneTro.Tests
     {
         static readonly PropertyInfo loginToken = typeof(SettingsService).GetProperty("LoginToken", BindingFlags.NonPublic | BindingFlags.Instance);
 
-        static AccountTests()
-        {
-            if (Environment.GetEnvironmentVariable("VALNETRO_LOCALSTATE") == null)
-                Environment.SetEnvironmentVariable("VALNETRO_LOCALSTATE", Directory.CreateTempSubdirectory("valnetro").FullName);
-        }
-
         static string Token
         {
             get => (string)loginToken.GetValue(SettingsService.Instance);

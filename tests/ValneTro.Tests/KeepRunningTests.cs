@@ -12,12 +12,6 @@ namespace ValneTro.Tests
     /// </summary>
     public class KeepRunningTests
     {
-        static KeepRunningTests()
-        {
-            if (Environment.GetEnvironmentVariable("VALNETRO_LOCALSTATE") == null)
-                Environment.SetEnvironmentVariable("VALNETRO_LOCALSTATE", Directory.CreateTempSubdirectory("valnetro").FullName);
-        }
-
         [Fact]
         public void DisplayRequestsStayPaired()
         {

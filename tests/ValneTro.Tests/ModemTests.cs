@@ -20,12 +20,6 @@ namespace ValneTro.Tests
     /// </summary>
     public class ModemTests : IDisposable
     {
-        static ModemTests()
-        {
-            if (Environment.GetEnvironmentVariable("VALNETRO_LOCALSTATE") == null)
-                Environment.SetEnvironmentVariable("VALNETRO_LOCALSTATE", Directory.CreateTempSubdirectory("valnetro").FullName);
-        }
-
         /// <summary>
         /// Loads a one-step drive in which the first modem sees modem0, and returns the cells
         /// ModemAccess reports for it.

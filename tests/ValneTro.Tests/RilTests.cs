@@ -23,12 +23,6 @@ namespace ValneTro.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static RilTests()
-        {
-            if (Environment.GetEnvironmentVariable("VALNETRO_LOCALSTATE") == null)
-                Environment.SetEnvironmentVariable("VALNETRO_LOCALSTATE", Directory.CreateTempSubdirectory("valnetro").FullName);
-        }
-
         /// <summary>
         /// A service of its own (not the shared Instance) with the RIL API marked as started.
         /// </summary>

@@ -12,12 +12,6 @@ namespace ValneTro.Tests
     /// </summary>
     public class SettingsTests
     {
-        static SettingsTests()
-        {
-            if (Environment.GetEnvironmentVariable("VALNETRO_LOCALSTATE") == null)
-                Environment.SetEnvironmentVariable("VALNETRO_LOCALSTATE", Directory.CreateTempSubdirectory("valnetro").FullName);
-        }
-
         static SettingsService NewService() => (SettingsService)Activator.CreateInstance(typeof(SettingsService), true);
 
         static readonly PropertyInfo loginToken = typeof(SettingsService).GetProperty("LoginToken", BindingFlags.NonPublic | BindingFlags.Instance);

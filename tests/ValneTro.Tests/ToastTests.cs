@@ -13,12 +13,6 @@ namespace ValneTro.Tests
     /// </summary>
     public class ToastTests : IDisposable
     {
-        static ToastTests()
-        {
-            if (Environment.GetEnvironmentVariable("VALNETRO_LOCALSTATE") == null)
-                Environment.SetEnvironmentVariable("VALNETRO_LOCALSTATE", Directory.CreateTempSubdirectory("valnetro").FullName);
-        }
-
         static SettingsService NewService() => (SettingsService)Activator.CreateInstance(typeof(SettingsService), true);
 
         /// <summary>
