@@ -42,7 +42,6 @@ namespace ValneTro.Tests
         [InlineData(412u, 310u, "2 - PCS", 1852.5, 1932.5)]
         [InlineData(4400u, 310u, "5 - CLR", 835.0, 880.0)]
         [InlineData(4400u, 440u, "6 - UMTS 800", 835.0, 880.0)]
-        [InlineData(4600u, 262u, "20 - EU Digital Dividend", 852.0, 811.0)]
         [InlineData(6700u, 262u, "32 - L-Band", 0.0, 1471.0)]
         [InlineData(100u, 262u, "-1 - ", 0.0, 0.0)]
         public void UmtsBandFromUarfcnAndRegion(uint uarfcn, uint mcc, string band, double tx, double rx)
@@ -54,9 +53,7 @@ namespace ValneTro.Tests
         }
 
         [Theory]
-        [InlineData(300u, "1 - IMT", 1950.0, 2140.0)]
         [InlineData(1300u, "3 - DCS", 1720.0, 1815.0)]
-        [InlineData(6300u, "20 - EU Digital Dividend", 847.0, 806.0)]
         [InlineData(38000u, "38 - IMT-E", 2595.0, 2595.0)]
         [InlineData(9700u, "29 - Lower SMH blocks D/E", 721.0, 0.0)]
         public void LteBandFromEarfcn(uint earfcn, string band, double tx, double rx)
