@@ -30,6 +30,7 @@ namespace Windows.UI.Popups
     public sealed class MessageDialog
     {
         static readonly List<MessageDialog> open = new List<MessageDialog>();
+        static readonly global::System.Threading.SemaphoreSlim showing = new global::System.Threading.SemaphoreSlim(1);
 
         public MessageDialog(string content) : this(content, string.Empty)
         {
@@ -64,12 +65,13 @@ namespace Windows.UI.Popups
         IList<IUICommand> Buttons() => Commands.Count > 0 ? Commands : new IUICommand[] { new UICommand("Close") };
 
         /// <summary>
-        /// Prints the dialog and waits for `choose LABEL`; returns the chosen command (null when
-        /// another dialog replaced this one).
+        /// Prints the dialog, once any dialog shown before it is answered, and waits for
+        /// `choose LABEL`; returns the chosen command.
         /// </summary>
         public async Task<IUICommand> ShowAsync()
         {
             var buttons = Buttons();
+            await showing.WaitAsync();
             lock (open)
                 open.Add(this);
             Console.WriteLine(Describe());
@@ -93,6 +95,7 @@ namespace Windows.UI.Popups
             {
                 lock (open)
                     open.Remove(this);
+                showing.Release();
             }
         }
     }
