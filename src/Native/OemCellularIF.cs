@@ -1,92 +1,10 @@
 namespace ValneTro.Native
 {
     /// <summary>
-    /// Parameter masks of the OEM cellular position records. Each bit marks one field of its
-    /// record, in the record's field order; ALL is every bit of the record.
+    /// The type ModemAccess imports with using static. The parameter masks it reads are the RIL
+    /// ones in ValneTro.Natives (Ril.cs, RIL.2.cs, RilNatives.cs).
     /// </summary>
     public static class OemCellularIF
     {
-        public enum RILPOSITIONINFOLTEPARAMMASK : uint
-        {
-            RIL_PARAM_POSITION_LTE_MCC = 0x00000001,
-            RIL_PARAM_POSITION_LTE_MNC = 0x00000002,
-            RIL_PARAM_POSITION_LTE_CELLID = 0x00000004,
-            RIL_PARAM_POSITION_LTE_EARFCN = 0x00000008,
-            RIL_PARAM_POSITION_LTE_PHYSCELLID = 0x00000010,
-            RIL_PARAM_POSITION_LTE_TAC = 0x00000020,
-            RIL_PARAM_POSITION_LTE_RSRP = 0x00000040,
-            RIL_PARAM_POSITION_LTE_RSRQ = 0x00000080,
-            RIL_PARAM_POSITION_LTE_TA = 0x00000100,
-            RIL_PARAM_POSITION_LTE_ALL = 0x000001ff
-        }
-
-        public enum RILEUTRAMRLPARAMMASK : uint
-        {
-            RIL_PARAM_EUTRAMRL_MCC = 0x00000001,
-            RIL_PARAM_EUTRAMRL_MNC = 0x00000002,
-            RIL_PARAM_EUTRAMRL_CELLID = 0x00000004,
-            RIL_PARAM_EUTRAMRL_EARFCN = 0x00000008,
-            RIL_PARAM_EUTRAMRL_PHYSCELLID = 0x00000010,
-            RIL_PARAM_EUTRAMRL_TAC = 0x00000020,
-            RIL_PARAM_EUTRAMRL_RSRP = 0x00000040,
-            RIL_PARAM_EUTRAMRL_RSRQ = 0x00000080,
-            RIL_PARAM_EUTRAMRL_ALL = 0x000000ff
-        }
-
-        public enum RILPOSITIONINFOGSMPARAMMASK : uint
-        {
-            RIL_PARAM_POSITION_GSM_MCC = 0x00000001,
-            RIL_PARAM_POSITION_GSM_MNC = 0x00000002,
-            RIL_PARAM_POSITION_GSM_LAC = 0x00000004,
-            RIL_PARAM_POSITION_GSM_CELLID = 0x00000008,
-            RIL_PARAM_POSITION_GSM_TA = 0x00000010,
-            RIL_PARAM_POSITION_GSM_ARFCN = 0x00000020,
-            RIL_PARAM_POSITION_GSM_BSID = 0x00000040,
-            RIL_PARAM_POSITION_GSM_RXLEVEL = 0x00000080,
-            RIL_PARAM_POSITION_GSM_ALL = 0x000000ff
-        }
-
-        public enum RILGSMMNMRPARAMMASK : uint
-        {
-            RIL_PARAM_GSMNMR_MCC = 0x00000001,
-            RIL_PARAM_GSMNMR_MNC = 0x00000002,
-            RIL_PARAM_GSMNMR_LAC = 0x00000004,
-            RIL_PARAM_GSMNMR_CELLID = 0x00000008,
-            RIL_PARAM_GSMNMR_ARFCN = 0x00000010,
-            RIL_PARAM_GSMNMR_BSID = 0x00000020,
-            RIL_PARAM_GSMNMR_RXLEVEL = 0x00000040,
-            RIL_PARAM_GSMNMR_ALL = 0x0000007f
-        }
-
-        public enum RILPOSITIONINFOUMTSPARAMMASK : uint
-        {
-            RIL_PARAM_POSITION_UMTS_MCC = 0x00000001,
-            RIL_PARAM_POSITION_UMTS_MNC = 0x00000002,
-            RIL_PARAM_POSITION_UMTS_LAC = 0x00000004,
-            RIL_PARAM_POSITION_UMTS_CELLID = 0x00000008,
-            RIL_PARAM_POSITION_UMTS_FREQINFO_UL = 0x00000010,
-            RIL_PARAM_POSITION_UMTS_FREQINFO_DL = 0x00000020,
-            RIL_PARAM_POSITION_UMTS_FREQINFO_NT = 0x00000040,
-            RIL_PARAM_POSITION_UMTS_UARFCN = 0x00000080,
-            RIL_PARAM_POSITION_UMTS_PRIMARY_SC = 0x00000100,
-            RIL_PARAM_POSITION_UMTS_RSCP = 0x00000200,
-            RIL_PARAM_POSITION_UMTS_ECNO = 0x00000400,
-            RIL_PARAM_POSITION_UMTS_PATHLOSS = 0x00000800,
-            RIL_PARAM_POSITION_UMTS_ALL = 0x00000fff
-        }
-
-        public enum RILUMTSMRLPARAMMASK : uint
-        {
-            RIL_PARAM_UMTSMRL_MCC = 0x00000001,
-            RIL_PARAM_UMTSMRL_MNC = 0x00000002,
-            RIL_PARAM_UMTSMRL_LAC = 0x00000004,
-            RIL_PARAM_UMTSMRL_CELLID = 0x00000008,
-            RIL_PARAM_UMTSMRL_UARFCN = 0x00000010,
-            RIL_PARAM_UMTSMRL_PRIMARY_SC = 0x00000020,
-            RIL_PARAM_UMTSMRL_RSCP = 0x00000040,
-            RIL_PARAM_UMTSMRL_ECNO = 0x00000080,
-            RIL_PARAM_UMTSMRL_PATHLOSS = 0x00000100,
-            RIL_PARAM_UMTSMRL_ALL = 0x000001ff
-        }
     }
 }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Stubs;
-using Masks = ValneTro.Native.OemCellularIF;
+using Masks = ValneTro.Natives;
 
 namespace OemCellularIF
 {
