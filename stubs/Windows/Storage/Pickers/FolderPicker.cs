@@ -7,21 +7,8 @@ using System.Threading.Tasks;
 
 namespace Windows.Storage.Pickers
 {
-    public enum PickerLocationId
-    {
-        DocumentsLibrary,
-        ComputerFolder,
-        Desktop,
-        Downloads,
-    }
-
     public sealed class FolderPicker
     {
-        /// <summary>
-        /// Where the picker would open; the console answer names the folder itself.
-        /// </summary>
-        public PickerLocationId SuggestedStartLocation { get; set; }
-
         /// <summary>
         /// The file types shown in the picker.
         /// </summary>

@@ -125,16 +125,6 @@ namespace Windows.UI.Core
             }
 
             public override void Post(SendOrPostCallback d, object state) => dispatcher.Post(() => d(state));
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                if (dispatcher.HasThreadAccess)
-                    d(state);
-                else
-                    dispatcher.RunAsync(CoreDispatcherPriority.Normal, () => d(state)).Wait();
-            }
-
-            public override SynchronizationContext CreateCopy() => this;
         }
     }
 }

@@ -82,11 +82,6 @@ namespace Windows.UI.Xaml
         ElementTheme requestedTheme;
         ResourceDictionary resources;
 
-        /// <summary>
-        /// The names registered by the XAML file that built this element (its name scope).
-        /// </summary>
-        internal Dictionary<string, object> NameScope;
-
         public event RoutedEventHandler Loaded;
 
         public string Name { get => name; set => Set(ref name, value); }
@@ -128,31 +123,6 @@ namespace Windows.UI.Xaml
         /// The width asked for (accepted, no layout).
         /// </summary>
         public double Width { get; set; } = double.NaN;
-
-        /// <summary>
-        /// Finds an element by the name its XAML file gave it, else by Name among the descendants.
-        /// </summary>
-        public object FindName(string name)
-        {
-            for (DependencyObject e = this; e != null; e = (e as FrameworkElement)?.Parent)
-            {
-                if (e is FrameworkElement fe && fe.NameScope != null && fe.NameScope.TryGetValue(name, out var found))
-                    return found;
-            }
-            return FindDescendant(this, name);
-        }
-
-        static object FindDescendant(UIElement element, string name)
-        {
-            foreach (var child in element.GetChildren())
-            {
-                if (child is FrameworkElement fe && fe.Name == name)
-                    return fe;
-                if (child is UIElement ue && FindDescendant(ue, name) is object found)
-                    return found;
-            }
-            return null;
-        }
 
         void NotifyDataContextChanged()
         {

@@ -112,23 +112,14 @@ namespace Windows.UI.Xaml.Controls
         public GridLength Height { get; set; } = new GridLength(1, GridUnitType.Star);
     }
 
-    public class ColumnDefinition : DependencyObject
-    {
-        public GridLength Width { get; set; } = new GridLength(1, GridUnitType.Star);
-    }
-
     /// <summary>
-    /// A panel with rows and columns (accepted, no layout: its elements print in order).
+    /// A panel with rows (accepted, no layout: its elements print in order).
     /// </summary>
     public class Grid : Panel
     {
         public IList<RowDefinition> RowDefinitions { get; } = new List<RowDefinition>();
-        public IList<ColumnDefinition> ColumnDefinitions { get; } = new List<ColumnDefinition>();
 
         public static void SetRow(FrameworkElement element, int value) { }
-        public static void SetColumn(FrameworkElement element, int value) { }
-        public static void SetRowSpan(FrameworkElement element, int value) { }
-        public static void SetColumnSpan(FrameworkElement element, int value) { }
     }
 
     public class StackPanel : Panel
@@ -270,12 +261,11 @@ namespace Windows.UI.Xaml.Controls
     }
 
     /// <summary>
-    /// A command of a command bar or page header: a label and an icon.
+    /// A command of a command bar or page header: a label.
     /// </summary>
     public class AppBarButton : Button
     {
         string label;
         public string Label { get => label; set => Set(ref label, value); }
-        public IconElement Icon { get; set; }
     }
 }

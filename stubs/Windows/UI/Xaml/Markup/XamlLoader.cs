@@ -42,7 +42,6 @@ namespace Windows.UI.Xaml.Markup
             public string File;
             public object Component;
             public bool InTemplate;
-            public Dictionary<string, object> Names = new Dictionary<string, object>();
             public List<Action> Deferred = new List<Action>();
         }
 
@@ -90,8 +89,6 @@ namespace Windows.UI.Xaml.Markup
             var cls = (string)root.Attribute(XName.Get("Class", X));
             if (cls != null && cls != component.GetType().FullName)
                 throw Error(ctx, root, "x:Class " + cls + " does not match " + component.GetType().FullName);
-            if (component is FrameworkElement fe)
-                fe.NameScope = ctx.Names;
             Apply(ctx, component, root, null);
             foreach (var start in ctx.Deferred)
                 start();
@@ -104,8 +101,6 @@ namespace Windows.UI.Xaml.Markup
         {
             var ctx = new Context { File = source.File, Component = source.Component, InTemplate = true };
             var obj = Create(ctx, source.Content, (Scope)source.ScopeChain);
-            if (obj is FrameworkElement fe)
-                fe.NameScope = ctx.Names;
             foreach (var start in ctx.Deferred)
                 start();
             return obj as DependencyObject ?? throw Error(ctx, source.Content, "template content " + source.Content.Name.LocalName + " is not an element");
@@ -336,11 +331,10 @@ namespace Windows.UI.Xaml.Markup
         }
 
         /// <summary>
-        /// Registers a name in the load's name scope and sets the x:Class object's field of that name.
+        /// Names the element and sets the x:Class object's field of that name.
         /// </summary>
         static void SetName(Context ctx, object obj, string name)
         {
-            ctx.Names[name] = obj;
             if (obj is FrameworkElement fe)
                 fe.Name = name;
             if (!ctx.InTemplate)
