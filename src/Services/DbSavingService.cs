@@ -88,8 +88,7 @@ namespace ValneTro.Services {
             // One transaction per report, so all the cells in a report are committed together.
             conn.RunInTransaction(() => {
                 foreach (var cell in e.Cells) {
-                    // MCC is cast without a null check, unlike the other fields.
-                    if (cell.CellInfoLTE != null && cell.CellInfoLTE.MNC != null && cell.CellInfoLTE.CellID != null && cell.CellInfoLTE.RSRP != null && cell.CellInfoLTE.TAC != null) {
+                    if (cell.CellInfoLTE != null && cell.CellInfoLTE.MCC != null && cell.CellInfoLTE.MNC != null && cell.CellInfoLTE.CellID != null && cell.CellInfoLTE.RSRP != null && cell.CellInfoLTE.TAC != null) {
                         var row = GetNewRow();
                         row.MCC = (int)cell.CellInfoLTE.MCC;
                         row.MNC = (int)cell.CellInfoLTE.MNC;
@@ -116,7 +115,7 @@ namespace ValneTro.Services {
                         row.IsNeighbour = cell.IsNeighbor;
                         InsertDb(row);
                     }
-                    if (cell.CellInfoUMTS != null && cell.CellInfoUMTS.MNC != null && cell.CellInfoUMTS.CellID != null && cell.CellInfoUMTS.RSCP != null && cell.CellInfoUMTS.LAC != null) {
+                    if (cell.CellInfoUMTS != null && cell.CellInfoUMTS.MCC != null && cell.CellInfoUMTS.MNC != null && cell.CellInfoUMTS.CellID != null && cell.CellInfoUMTS.RSCP != null && cell.CellInfoUMTS.LAC != null) {
                         var row = GetNewRow();
                         row.MCC = (int)cell.CellInfoUMTS.MCC;
                         row.MNC = (int)cell.CellInfoUMTS.MNC;
@@ -140,7 +139,7 @@ namespace ValneTro.Services {
                         row.IsNeighbour = cell.IsNeighbor;
                         InsertDb(row);
                     }
-                    if (cell.CellInfoGSM != null && cell.CellInfoGSM.MNC != null && cell.CellInfoGSM.CellID != null && cell.CellInfoGSM.RxLevel != null && cell.CellInfoGSM.LAC != null) {
+                    if (cell.CellInfoGSM != null && cell.CellInfoGSM.MCC != null && cell.CellInfoGSM.MNC != null && cell.CellInfoGSM.CellID != null && cell.CellInfoGSM.RxLevel != null && cell.CellInfoGSM.LAC != null) {
                         var row = GetNewRow();
                         row.MCC = (int)cell.CellInfoGSM.MCC;
                         row.MNC = (int)cell.CellInfoGSM.MNC;

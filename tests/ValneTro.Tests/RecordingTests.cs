@@ -56,7 +56,8 @@ namespace ValneTro.Tests
         public void ReportedCellsBecomeRows()
         {
             db.Start();
-            Report(Lte(-84), Umts(), Gsm(), new ModemInfo { IsNeighbor = true, CellInfoLTE = new LTECellInfo { EARFCN = 1300, RSRP = -99 } });
+            Report(Lte(-84), Umts(), Gsm(), new ModemInfo { IsNeighbor = true, CellInfoLTE = new LTECellInfo { EARFCN = 1300, RSRP = -99 } },
+                new ModemInfo { CellInfoGSM = new GSMCellInfo { MNC = 3, LAC = 21003, CellID = 6, RxLevel = -80 } });
 
             var rows = db.GetRowsToUpload();
             Assert.Equal(new[] { "LTE LTE 262-1 False 5635841 211", "UMTS UMTS 262-2 True 262895917 17", "GSM GPRS 262-3 True 196613 3" },
