@@ -112,7 +112,7 @@ namespace ValneTro.Services
             }
 
             // The first non-neighbour entry is taken as the serving cell. If every cell in the
-            // list is a neighbour, or the list is empty, pcell is null.
+            // list is a neighbour, or the list is empty, pcell is null and the toast says so.
             var pcell =cidsl.FirstOrDefault(n=>!n.IsNeighbor);
 
             // The operator name and subsystem are only added when the RIL API works and has a
@@ -122,7 +122,7 @@ namespace ValneTro.Services
                 title += _ValneTro.RilRegStatuses[ModemId].ronCurrentOperator.wszLongName + " ";
             }
             
-            if (pcell.CellInfoLTE != null)
+            if (pcell?.CellInfoLTE != null)
             {
                 title += pcell.CellInfoLTE.MCC + " " + pcell.CellInfoLTE.MNC + " LTE";
 
@@ -134,7 +134,7 @@ namespace ValneTro.Services
                     $", RSRQ: {pcell.CellInfoLTE.RSRQ}";
 
             }
-            else if (pcell.CellInfoUMTS != null)
+            else if (pcell?.CellInfoUMTS != null)
             {
                 title += pcell.CellInfoUMTS.MCC + " " + pcell.CellInfoUMTS.MNC + " UMTS";
 
@@ -145,7 +145,7 @@ namespace ValneTro.Services
                     $", RSCP: {pcell.CellInfoUMTS.RSCP}" +
                     $", ECNO: {pcell.CellInfoUMTS.ECNO}";
             }
-            else if (pcell.CellInfoGSM != null)
+            else if (pcell?.CellInfoGSM != null)
             {
                 title += pcell.CellInfoGSM.MCC + " " + pcell.CellInfoGSM.MNC + " GSM";
 

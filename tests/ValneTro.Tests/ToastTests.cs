@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using Stubs;
+using ValneTro.Native;
 using ValneTro.Services;
 using ValneTro.Services.SettingsServices;
 using Xunit;
@@ -63,6 +66,27 @@ namespace ValneTro.Tests
                 "{\"systemType\": 8, \"umts\": {\"MCC\": 262, \"MNC\": 2, \"CELLID\": 31021, \"RSCP\": -77, \"ECNO\": -6}}");
 
             Assert.Contains("[toast running/0] Waiting GPS 262 2 UMTS | CID: 31021, RSCP: -77, ECNO: -6", output);
+        }
+
+        [Fact]
+        public void AReportWithoutAServingCellIsToastedAsUnknown()
+        {
+            var output = Console.Out;
+            var console = new StringWriter();
+            Console.SetOut(console);
+            try
+            {
+                NotificationService.Instance.Start(false);
+                typeof(ModemAccess).GetMethod("OnModemInfoGetEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ValneTroService.Instance.Modem,
+                    new object[] { new ModemInfoGetEventArgs { ModemId = 0, Cells = new List<ModemInfo> { new ModemInfo { IsNeighbor = true, CellInfoLTE = new LTECellInfo { EARFCN = 1300 } } } } });
+            }
+            finally
+            {
+                NotificationService.Instance.Stop(false);
+                Console.SetOut(output);
+            }
+
+            Assert.Contains("Unkown?? | Unkown??", console.ToString());
         }
 
         [Fact]
