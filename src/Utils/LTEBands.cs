@@ -158,7 +158,7 @@ namespace ValneTro.Utils
         /// <summary>
         /// LTE_BAND_28
         /// </summary>
-        [LTE_BAND_ATTR(28, "APT", CellFrequency.MODULATION_TYPE.FDD, 9210, 9659, 55, 9659, 703)]
+        [LTE_BAND_ATTR(28, "APT", CellFrequency.MODULATION_TYPE.FDD, 9210, 9659, 55, 9210, 703)]
         LTE_BAND_28,
 
         /// <summary>
