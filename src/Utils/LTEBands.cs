@@ -124,7 +124,7 @@ namespace ValneTro.Utils
         /// <summary>
         /// LTE_BAND_22
         /// </summary>
-        [LTE_BAND_ATTR(22, "3500", CellFrequency.MODULATION_TYPE.FDD, 6600, 7399, 48, 6600, 3410)]
+        [LTE_BAND_ATTR(22, "3500", CellFrequency.MODULATION_TYPE.FDD, 6600, 7399, 100, 6600, 3410)]
         LTE_BAND_22,
 
         /// <summary>

@@ -57,6 +57,7 @@ namespace ValneTro.Tests
         [InlineData(38000u, "38 - IMT-E", 2595.0, 2595.0)]
         [InlineData(9700u, "29 - Lower SMH blocks D/E", 721.0, 0.0)]
         [InlineData(9300u, "28 - APT", 712.0, 767.0)]
+        [InlineData(7000u, "22 - 3500", 3450.0, 3550.0)]
         public void LteBandFromEarfcn(uint earfcn, string band, double tx, double rx)
         {
             var cell = new CellModel();
