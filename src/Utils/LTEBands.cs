@@ -59,7 +59,7 @@ namespace ValneTro.Utils
         /// <summary>
         /// LTE_BAND_9
         /// </summary>
-        [LTE_BAND_ATTR(9, "UMTS 1700", CellFrequency.MODULATION_TYPE.FDD, 3800, 4149, 45, 3800, 1749.9)]
+        [LTE_BAND_ATTR(9, "UMTS 1700", CellFrequency.MODULATION_TYPE.FDD, 3800, 4149, 95, 3800, 1749.9)]
         LTE_BAND_9,
 
         /// <summary>

@@ -58,6 +58,7 @@ namespace ValneTro.Tests
         [InlineData(9700u, "29 - Lower SMH blocks D/E", 721.0, 0.0)]
         [InlineData(9300u, "28 - APT", 712.0, 767.0)]
         [InlineData(7000u, "22 - 3500", 3450.0, 3550.0)]
+        [InlineData(3900u, "9 - UMTS 1700", 1759.9, 1854.9)]
         public void LteBandFromEarfcn(uint earfcn, string band, double tx, double rx)
         {
             var cell = new CellModel();
