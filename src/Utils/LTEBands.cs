@@ -164,7 +164,7 @@ namespace ValneTro.Utils
         /// <summary>
         /// LTE_BAND_29
         /// </summary>
-        [LTE_BAND_ATTR(29, "Lower SMH blocks D/E", CellFrequency.MODULATION_TYPE.FDD, 9660, 9659, 0, 9660, 717)]
+        [LTE_BAND_ATTR(29, "Lower SMH blocks D/E", CellFrequency.MODULATION_TYPE.FDD, 9660, 9769, 0, 9660, 717)]
         LTE_BAND_29,
 
         /// <summary>
