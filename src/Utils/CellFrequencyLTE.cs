@@ -68,9 +68,9 @@ namespace ValneTro.Utils {
             else if (channelNum >= 255144 && channelNum <= 256143) lteBand = LTE_BAND.LTE_BAND_252;
             else if (channelNum >= 260894 && channelNum <= 262143) lteBand = LTE_BAND.LTE_BAND_255;
 
-            // The downlink frequency is computed from the band's fUL_Low attribute and its
-            // downlink offset, so whatever fUL_Low holds is what this formula uses as the low
-            // edge.
+            // The uplink frequency is computed from the band's fUL_Low attribute and its downlink
+            // offset: a downlink channel lies as far above that offset as its uplink channel lies
+            // above the uplink offset, so the formula gives the uplink of the channel.
             this.rxFrequency = getDLorULFreq(lteBand.GetAttribute<LTE_BAND_ATTR>().fUL_Low, channelNum, lteBand.GetAttribute<LTE_BAND_ATTR>().nOffsetDL);
             // The second frequency is the first plus the band's separation attribute, so its sign
             // and size depend entirely on that attribute.
