@@ -161,6 +161,7 @@ namespace ValneTro.ViewModels
                                     if (j.data.Trim().ToUpper() != "ERROR")
                                     {
                                         SettingsService.Instance.LoginToken = j.data;
+                                        _LogoutCommand?.RaiseCanExecuteChanged();
                                         LoginStatusText = "Login ok!";
                                     }
                                     else
@@ -197,6 +198,7 @@ namespace ValneTro.ViewModels
                         // Clearing the token is the whole logout: no request goes to the service,
                         // and the remembered user name stays.
                         SettingsService.Instance.LoginToken = string.Empty;
+                        _LogoutCommand.RaiseCanExecuteChanged();
                         LoginStatusText = "Logged out.";
                     },
                     () => { return SettingsService.Instance.LoginToken != string.Empty; })

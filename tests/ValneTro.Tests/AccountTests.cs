@@ -54,10 +54,10 @@ namespace ValneTro.Tests
         /// <summary>
         /// Runs the login command with the fields typed and returns the status text it ends with.
         /// </summary>
-        static string Login(string user, string password)
+        static string Login(string user, string password, LoginPageViewModel viewModel = null)
         {
             Token = string.Empty;
-            var viewModel = new LoginPageViewModel();
+            viewModel ??= new LoginPageViewModel();
             var command = viewModel.LoginCommand;
             viewModel.Username = user;
             viewModel.Password = "";
@@ -97,12 +97,16 @@ namespace ValneTro.Tests
         {
             using (Serve())
             {
-                Assert.Equal("Login ok!", Login("demo", "secret"));
-                Assert.True(await ApiMethods.CheckLogin(Token));
-
                 var viewModel = new LoginPageViewModel();
+                int logoutChanged = 0;
+                viewModel.LogoutCommand.CanExecuteChanged += (s, e) => logoutChanged++;
+                Assert.Equal("Login ok!", Login("demo", "secret", viewModel));
+                Assert.True(await ApiMethods.CheckLogin(Token));
+                Assert.Equal(1, logoutChanged);
+
                 viewModel.LogoutCommand.Execute();
                 Assert.Equal("Logged out.", viewModel.LoginStatusText);
+                Assert.Equal(2, logoutChanged);
                 Assert.Equal(string.Empty, Token);
             }
         }
