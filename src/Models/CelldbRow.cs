@@ -70,5 +70,13 @@ namespace ValneTro.Models
 
             return false;
         }
+
+        /// <summary>
+        /// Made from the fields Equals compares, so rows that compare equal share a hash code.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return HashCode.Combine(HashCode.Combine(MCC, MNC, LAC, ARFCN, CID, PCI, Signal), Latitude, Longitude, Altitude, ExtraData, Provider, SubSystem, System);
+        }
     }
 }

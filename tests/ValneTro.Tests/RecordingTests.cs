@@ -90,6 +90,15 @@ namespace ValneTro.Tests
         }
 
         [Fact]
+        public void RowsOfOneReadingAreOneInAHashedSet()
+        {
+            db.Start();
+            Report(Lte(-84));
+
+            Assert.Single(db.GetRowsToUpload().Concat(db.GetRowsToUpload()).Distinct());
+        }
+
+        [Fact]
         public void CsvLinesForEachSystem()
         {
             StartCsv();
