@@ -119,7 +119,7 @@ namespace ValneTro.Natives {
     /// enclosing RILCALLMEDIASTATE keeps the same size and field offsets only while that holds.
     /// </summary>
     [StructLayout(LayoutKind.Explicit)]
-    public struct RILCALLMEDIASTATE_RILCALLMEDIASTATEUNION {
+    public unsafe struct RILCALLMEDIASTATE_RILCALLMEDIASTATEUNION {
         [FieldOffset(0x0)]
         public RILCALLAUDIOMEDIASTATE stAudioState;
         [FieldOffset(0x0)]
@@ -131,8 +131,8 @@ namespace ValneTro.Natives {
         /// example, when it is RIL_CALLMEDIATYPE_VIDEO, read stVideoState. The other members then
         /// reinterpret the same bytes.
         /// </summary>
-        [FieldOffset(0x0), MarshalAs(UnmanagedType.ByValArray, SizeConst = 16, ArraySubType = UnmanagedType.U4)]
-        public uint[] pad;
+        [FieldOffset(0x0)]
+        public fixed uint pad[16];
     }
 
     /// <summary>

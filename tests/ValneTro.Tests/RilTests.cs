@@ -105,6 +105,12 @@ namespace ValneTro.Tests
         }
 
         [Fact]
+        public void RecordsHoldingUnionsLoad()
+        {
+            Assert.Equal(72, Marshal.SizeOf<RILCALLMEDIASTATE>());
+        }
+
+        [Fact]
         public async Task ServingRowGetsSubtypeAndOperatorThroughTheWorker()
         {
             var path = Path.GetTempFileName();
