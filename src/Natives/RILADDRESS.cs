@@ -7,7 +7,7 @@ namespace ValneTro.Natives
     /// struct is 528 bytes.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-    public struct RILADDRESS
+    public unsafe struct RILADDRESS
     {
         public uint cbSize;
         public uint dwParams;
@@ -20,7 +20,6 @@ namespace ValneTro.Natives
 
         public uint dwNumPlan;
 
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
-        public string wszAddress;
+        public fixed char wszAddress[256];
     }
 }

@@ -10,8 +10,8 @@ namespace ValneTro.Natives
     public struct RILMESSAGE_RILMSGUNION
     {
         /// <summary>
-        /// byte[] members are reference fields overlapping others at offset 0, which the runtime
-        /// can refuse when loading the type.
+        /// The members keep their arrays and strings as fixed buffers, so no reference field
+        /// overlaps another member and the runtime loads the type.
         /// </summary>
         [FieldOffset(0)]
         public RILMSGINDELIVER unMsgInDeliver;

@@ -4,10 +4,9 @@ using System.Runtime.InteropServices;
 namespace ValneTro.Natives
 {
     /// <summary>
-    /// Broadcast message layout; the fixed arrays must be allocated at exactly their SizeConst
-    /// length before marshalling out.
+    /// Broadcast message layout; the arrays are fixed buffers inline in the struct.
     /// </summary>
-    public struct RILMSGBCGENERAL
+    public unsafe struct RILMSGBCGENERAL
     {
         public RILGEOSCOPE dwGeoScope;
         public UInt32 dwMsgCode;
@@ -26,13 +25,11 @@ namespace ValneTro.Natives
         /// <summary>
         /// Exactly 43 bytes inline in the native struct.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 43, ArraySubType = UnmanagedType.I1)]
-        public byte[] digSig;
+        public fixed byte digSig[43];
         /// <summary>
         /// Count of meaningful bytes in rgbMsg; at most 512.
         /// </summary>
         public UInt32 cchMsgLength;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 512, ArraySubType = UnmanagedType.I1)]
-        public byte[] rgbMsg;
+        public fixed byte rgbMsg[512];
     }
 }

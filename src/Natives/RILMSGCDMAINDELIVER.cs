@@ -7,7 +7,7 @@ namespace ValneTro.Natives
     /// CDMA delivered message; every RILSYSTEMTIME and RILADDRESS is embedded by value, so their
     /// layouts set the offsets of later fields.
     /// </summary>
-    public struct RILMSGCDMAINDELIVER
+    public unsafe struct RILMSGCDMAINDELIVER
     {
         public RILADDRESS raOrigAddress;
         public RILSUBADDRESS rsaOrigSubaddr;
@@ -36,11 +36,9 @@ namespace ValneTro.Natives
         public UInt32 cbHdrLength;
         public UInt32 cchMsgLength;
         /// <summary>
-        /// Fixed inline arrays; a managed array of a different length fails to marshal.
+        /// Fixed inline buffers of the native lengths.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 140, ArraySubType = UnmanagedType.I1)]
-        public byte[] rgbHdr;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256, ArraySubType = UnmanagedType.I1)]
-        public byte[] rgbMsg;
+        public fixed byte rgbHdr[140];
+        public fixed byte rgbMsg[256];
     }
 }

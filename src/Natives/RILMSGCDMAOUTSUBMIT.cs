@@ -7,7 +7,7 @@ namespace ValneTro.Natives
     /// Outgoing CDMA message; bools are 4-byte BOOLs and arrays are inline with fixed sizes, so
     /// field order must match the native struct exactly.
     /// </summary>
-    public struct RILMSGCDMAOUTSUBMIT
+    public unsafe struct RILMSGCDMAOUTSUBMIT
     {
         public RILADDRESS raDestAddress;
         public RILSUBADDRESS rsaDestSubaddr;
@@ -37,9 +37,7 @@ namespace ValneTro.Natives
         /// </summary>
         public UInt32 cbHdrLength;
         public UInt32 cchMsgLength;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 140, ArraySubType = UnmanagedType.I1)]
-        public byte[] rgbHdr;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256, ArraySubType = UnmanagedType.I1)]
-        public byte[] rgbMsg;
+        public fixed byte rgbHdr[140];
+        public fixed byte rgbMsg[256];
     }
 }

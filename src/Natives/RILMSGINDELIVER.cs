@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace ValneTro.Natives
 {
-    public struct RILMSGINDELIVER
+    public unsafe struct RILMSGINDELIVER
     {
         public RILADDRESS raOrigAddress;
         public RILMSGPROTOCOLID dwProtocolID;
@@ -12,10 +12,8 @@ namespace ValneTro.Natives
         public uint cbHdrLength;
         public uint cchMsgLength;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256, ArraySubType = UnmanagedType.U1)]
-        public byte[] rgbHdr;
+        public fixed byte rgbHdr[256];
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 512, ArraySubType = UnmanagedType.U1)]
-        public byte[] rgbMsg;
+        public fixed byte rgbMsg[512];
     }
 }

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace ValneTro.Natives
 {
-    public struct RILMSGIS637INSTATUS
+    public unsafe struct RILMSGIS637INSTATUS
     {
         public RILADDRESS raOrigAddress;
         public RILSUBADDRESS rsaOrigSubaddr;
@@ -16,7 +16,6 @@ namespace ValneTro.Natives
         public RILMSGCDMAMSGENCODING dwMsgEncoding;
         public uint cchMsgLength;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 512, ArraySubType = UnmanagedType.U1)]
-        public byte[] rgbMsg;
+        public fixed byte rgbMsg[512];
     }
 }

@@ -108,6 +108,7 @@ namespace ValneTro.Tests
         public void RecordsHoldingUnionsLoad()
         {
             Assert.Equal(72, Marshal.SizeOf<RILCALLMEDIASTATE>());
+            Assert.Equal(2108, Marshal.SizeOf<RILMESSAGE_RILMSGUNION>());
         }
 
         [Fact]
