@@ -293,7 +293,7 @@ namespace ValneTro.Models
             }
 
             MccMncTac = (MCC != null ? $"MCC: {MCC}, " : "") + (MNC != null ? $"MNC: {MNC}, " : "");
-            MccMncTac += LAC != null ? $"TAC: {LAC}, " : "";
+            MccMncTac += LAC != null ? $"LAC: {LAC}, " : "";
             MccMncTac += ARFCN != null ? $"UARFCN: {ARFCN}" : "";
 
             AdditionalInfo = (PCI_PSC_BSID != null ? $"UMTS Primary Scrambling Code: {PCI_PSC_BSID}" : "");
