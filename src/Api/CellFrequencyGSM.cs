@@ -10,7 +10,7 @@ namespace ValneTro.Api
     {
 		public CellFrequencyGSM(int channelNo) : base(channelNo, CellSystemType.GSM)
         {
-            modulation = MODULATION_TYPE.TDD;
+            modulation = MODULATION_TYPE.FDD;
         }
 
         public override void calculateFrequencyInformation()
