@@ -42,7 +42,7 @@ namespace ValneTro.Views
 
                     if (checkLogin != null && !checkLogin.Value) SettingsService.Instance.LoginToken = string.Empty;
 
-                    HttpClient httpClient = new HttpClient();
+                    using HttpClient httpClient = new HttpClient();
                     // check for latest version
                     string str = await httpClient.GetStringAsync(new Uri(ApiMethods.ServiceAddress("http://updates.example/valnetrowm.txt")));
                     if (str != null)
