@@ -18,6 +18,11 @@ namespace ValneTro.Services
         DbSavingService _dbSavingService;
         DispatcherTimer dispatcherTimer;
         DateTime lastUpload = DateTime.MinValue;
+        /// <summary>
+        /// True while an upload waits for its answer; ticks meanwhile send nothing, so its rows
+        /// go once.
+        /// </summary>
+        bool uploading;
 
         public LiveUploadService()
         {
@@ -51,7 +56,7 @@ namespace ValneTro.Services
             // least 15 seconds have passed since the last attempt. With the 3-second tick, 5 rows
             // may wait about 15 to 18 seconds. Because lastUpload starts at DateTime.MinValue, the
             // first tick that finds any rows sends them.
-            if (rows.Count > 20 || (rows.Count > 0 && DateTime.Now - lastUpload > TimeSpan.FromSeconds(15)))
+            if (!uploading && (rows.Count > 20 || (rows.Count > 0 && DateTime.Now - lastUpload > TimeSpan.FromSeconds(15))))
             {
                 // This is set before sending, so a failed attempt also holds small batches back
                 // for another 15 seconds.
@@ -96,6 +101,7 @@ namespace ValneTro.Services
                     });
                 }
 
+                uploading = true;
                 try
                 {
                     using (var client = new HttpClient())
@@ -124,6 +130,7 @@ namespace ValneTro.Services
                 {
                     //Do nothing
                 }
+                uploading = false;
             }
         }
 
