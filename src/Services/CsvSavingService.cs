@@ -198,8 +198,8 @@ namespace ValneTro.Services
                         csv.Append(',');
                         // The GSM cell ID written is BSID shifted into the upper 16 bits, OR'd
                         // with CellID; for example BSID 3 and CellID 5 give 3 * 65536 + 5 =
-                        // 196613.
-                        csv.Append(cell.CellInfoGSM.BSID << 16 | cell.CellInfoGSM.CellID);
+                        // 196613. A null BSID counts as 0, as in the database.
+                        csv.Append((cell.CellInfoGSM.BSID ?? 0) << 16 | cell.CellInfoGSM.CellID);
                         csv.Append(',');
                         csv.Append(cell.CellInfoGSM.RxLevel);
                         if (!cell.IsNeighbor && isRunningRil != "" && e.SystemType == RILSYSTEMTYPE.RIL_SYSTEMTYPE_GSM)

@@ -102,9 +102,11 @@ namespace ValneTro.Tests
         public void CsvLinesForEachSystem()
         {
             StartCsv();
-            Report(Lte(-84), Umts(), Gsm());
+            var withoutBsid = Gsm();
+            withoutBsid.CellInfoGSM.BSID = null;
+            Report(Lte(-84), Umts(), Gsm(), withoutBsid);
 
-            Assert.Equal(new[] { Line(0), Line(1), Line(2) }, CsvLines());
+            Assert.Equal(new[] { Line(0), Line(1), Line(2), Line(2).Replace(",196613,", ",5,") }, CsvLines());
         }
 
         [Fact]
