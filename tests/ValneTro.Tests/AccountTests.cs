@@ -158,6 +158,7 @@ namespace ValneTro.Tests
         [Theory]
         [InlineData("1.2.0.0")]
         [InlineData("1.1.5.0")]
+        [InlineData("0.3.0.0")]
         public void AtStartAnAcceptedTokenChecksTheAccountButtonAndTheSameOrAnOlderVersionOffersNothing(string version)
         {
             using (Serve(version))
