@@ -28,14 +28,26 @@ namespace ValneTro.Tests
             File.WriteAllText(path, "{\"modemCount\": 2, \"steps\": [{\"position\": {" + position + "}, \"modems\": [" + modems + "]}]}");
             Drive.Instance.Load(path);
             File.Delete(path);
+            return Printed(() =>
+            {
+                ValneTroService.Instance.Modem.Init();
+                ValneTroService.Instance.Modem.GetModemInfo();
+            });
+        }
+
+        /// <summary>
+        /// Runs the modem's report with the notification service running, and returns what the
+        /// console printed.
+        /// </summary>
+        private static string Printed(Action report)
+        {
             var output = Console.Out;
             var console = new StringWriter();
             Console.SetOut(console);
             try
             {
                 NotificationService.Instance.Start(false);
-                ValneTroService.Instance.Modem.Init();
-                ValneTroService.Instance.Modem.GetModemInfo();
+                report();
             }
             finally
             {
@@ -71,22 +83,11 @@ namespace ValneTro.Tests
         [Fact]
         public void AReportWithoutAServingCellIsToastedAsUnknown()
         {
-            var output = Console.Out;
-            var console = new StringWriter();
-            Console.SetOut(console);
-            try
-            {
-                NotificationService.Instance.Start(false);
+            var output = Printed(() =>
                 typeof(ModemAccess).GetMethod("OnModemInfoGetEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ValneTroService.Instance.Modem,
-                    new object[] { new ModemInfoGetEventArgs { ModemId = 0, Cells = new List<ModemInfo> { new ModemInfo { IsNeighbor = true, CellInfoLTE = new LTECellInfo { EARFCN = 1300 } } } } });
-            }
-            finally
-            {
-                NotificationService.Instance.Stop(false);
-                Console.SetOut(output);
-            }
+                    new object[] { new ModemInfoGetEventArgs { ModemId = 0, Cells = new List<ModemInfo> { new ModemInfo { IsNeighbor = true, CellInfoLTE = new LTECellInfo { EARFCN = 1300 } } } } }));
 
-            Assert.Contains("Unkown?? | Unkown??", console.ToString());
+            Assert.Contains("Unkown?? | Unkown??", output);
         }
 
         [Fact]
