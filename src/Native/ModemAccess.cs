@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using OemCellularIF;
-using static ValneTro.Native.OemCellularIF;
 using RILPOSITIONINFOLTEPARAMMASK = ValneTro.Natives.RILPOSITIONINFOLTEPARAMMASK;
 using RILEUTRAMRLPARAMMASK = ValneTro.Natives.RILEUTRAMRLPARAMMASK;
 using RILPOSITIONINFOGSMPARAMMASK = ValneTro.Natives.RILPOSITIONINFOGSMPARAMMASK;
