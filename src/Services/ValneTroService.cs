@@ -356,6 +356,3 @@ namespace ValneTro.Services
         }
     }
 }
-
-// MainPage names this namespace in a using; the app's cell service itself is in ValneTro.Services.
-namespace ValneTro.Services.CellServices { }

@@ -1,6 +1,5 @@
 using System;
 using ValneTro.Api;
-using ValneTro.Services.CellServices;
 using ValneTro.Services.SettingsServices;
 using Template10.Services.NavigationService;
 using Windows.ApplicationModel;
