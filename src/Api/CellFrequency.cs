@@ -44,21 +44,21 @@ namespace ValneTro.Api
             region = REGION.WORLD;
         }
 
-        protected static List<int> NAMNCs = new List<int> { 302, 310, 311, 316 };
+        protected static List<int> NAMCCs = new List<int> { 302, 310, 311, 316 };
 
-        protected static List<int> JPMNCs = new List<int> { 440 };
+        protected static List<int> JPMCCs = new List<int> { 440 };
 
         /// <summary>
-        /// The list values are MCCs despite their names. 302, 310, 311 and 316 map to North
-        /// America, 440 maps to Japan, and everything else to WORLD.
+        /// 302, 310, 311 and 316 map to North America, 440 maps to Japan, and everything else to
+        /// WORLD.
         /// </summary>
         public void setMCC(int MCC)
         {
-            if (NAMNCs.Contains(MCC))
+            if (NAMCCs.Contains(MCC))
             {
                 setRegion(REGION.NORTH_AMERICA);
             }
-            else if (JPMNCs.Contains(MCC))
+            else if (JPMCCs.Contains(MCC))
             {
                 setRegion(REGION.JAPAN);
             }

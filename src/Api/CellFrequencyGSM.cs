@@ -26,13 +26,13 @@ namespace ValneTro.Api
             // both frequencies 0.
             double param = this.Frequency;
 
-            // This is only a flag: 302 is set solely so that the NAMNCs check below passes for
+            // This is only a flag: 302 is set solely so that the NAMCCs check below passes for
             // North America.
-            int MNC = 0;
+            int MCC = 0;
 
             if(region.Equals(REGION.NORTH_AMERICA))
             {
-                MNC = 302;
+                MCC = 302;
             }
 
             //https://en.wikipedia.org/wiki/Global_System_for_Mobile_Communications#GSM_frequency_usage
@@ -69,7 +69,7 @@ namespace ValneTro.Api
                 Frequency_DL = (890.0 + 0.2 * (param - 1024));
                 return setData(Frequency_DL, Frequency_DL + 45.0, param, "E-GSM 900", 900);
             }
-            else if (NAMNCs.Contains(MNC) && param >= 512 && param <= 810) //GSM 1900
+            else if (NAMCCs.Contains(MCC) && param >= 512 && param <= 810) //GSM 1900
             {
                 //https://en.wikipedia.org/wiki/GSM_frequency_bands#North_America
                 Frequency_DL = (1850.2 + 0.2 * (param - 512));
