@@ -118,10 +118,10 @@ namespace ValneTro.Services
                 int modemid = e.ModemId;
                 // Stays empty unless the RIL API works and has a registration status for this
                 // modem. An empty value selects the fixed technology labels below.
-                string isRunningRil = "";
+                string mainSubSys = "";
                 if (_ValneTro.RilApiWorks && _ValneTro.RilRegStatuses.ContainsKey(modemid))
                 {
-                    isRunningRil = _ValneTro.GetCurrentSubsystemType(modemid, e.SystemType);
+                    mainSubSys = _ValneTro.GetCurrentSubsystemType(modemid, e.SystemType);
                 }
 
                 List<string> cells = new List<string>();
@@ -149,10 +149,10 @@ namespace ValneTro.Services
                         csv.Append(cell.CellInfoLTE.RSRP);
                         // The RIL subsystem type replaces the second technology field only for the
                         // serving cell, and only when the modem reports LTE as the current system.
-                        if (!cell.IsNeighbor && isRunningRil != "" && e.SystemType == RILSYSTEMTYPE.RIL_SYSTEMTYPE_LTE)
+                        if (!cell.IsNeighbor && mainSubSys != "" && e.SystemType == RILSYSTEMTYPE.RIL_SYSTEMTYPE_LTE)
                         {
                             csv.Append(",LTE,");
-                            csv.Append(isRunningRil);
+                            csv.Append(mainSubSys);
                             csv.Append(',');
                         }
                         else
@@ -174,10 +174,10 @@ namespace ValneTro.Services
                         csv.Append(cell.CellInfoUMTS.CellID);
                         csv.Append(',');
                         csv.Append(cell.CellInfoUMTS.RSCP);
-                        if (!cell.IsNeighbor && isRunningRil != "" && e.SystemType == RILSYSTEMTYPE.RIL_SYSTEMTYPE_UMTS)
+                        if (!cell.IsNeighbor && mainSubSys != "" && e.SystemType == RILSYSTEMTYPE.RIL_SYSTEMTYPE_UMTS)
                         {
                             csv.Append(",UMTS,");
-                            csv.Append(isRunningRil);
+                            csv.Append(mainSubSys);
                             csv.Append(',');
                         }
                         else
@@ -202,10 +202,10 @@ namespace ValneTro.Services
                         csv.Append((cell.CellInfoGSM.BSID ?? 0) << 16 | cell.CellInfoGSM.CellID);
                         csv.Append(',');
                         csv.Append(cell.CellInfoGSM.RxLevel);
-                        if (!cell.IsNeighbor && isRunningRil != "" && e.SystemType == RILSYSTEMTYPE.RIL_SYSTEMTYPE_GSM)
+                        if (!cell.IsNeighbor && mainSubSys != "" && e.SystemType == RILSYSTEMTYPE.RIL_SYSTEMTYPE_GSM)
                         {
                             csv.Append(",GSM,");
-                            csv.Append(isRunningRil);
+                            csv.Append(mainSubSys);
                             csv.Append(',');
                         }
                         else
