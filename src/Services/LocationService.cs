@@ -74,17 +74,17 @@ namespace ValneTro.Services
             {
                 // The new session stays in a local until the system allows it. Only then does it
                 // replace the field, so a denied request leaves the field unset.
-                var session = new ExtendedExecutionSession();
-                session.Description = "Location Tracker";
-                session.Reason = ExtendedExecutionReason.LocationTracking;
-                session.Revoked += ExtendedExecutionSession_Revoked;
-                var result = await session.RequestExtensionAsync();
+                var newSession = new ExtendedExecutionSession();
+                newSession.Description = "Location Tracker";
+                newSession.Reason = ExtendedExecutionReason.LocationTracking;
+                newSession.Revoked += ExtendedExecutionSession_Revoked;
+                var result = await newSession.RequestExtensionAsync();
 
                 // Only Allowed stores the session. A denied session is disposed here because
                 // nothing else holds it.
                 if (result == ExtendedExecutionResult.Denied)
                 {
-                    session.Dispose();
+                    newSession.Dispose();
                     Microsoft.HockeyApp.HockeyClient.Current.TrackEvent("Could not start background session: Denied.");
                     NotificationService.Instance.SendToast("ERROR - Could not register background task", false);
                     return false;
@@ -92,10 +92,10 @@ namespace ValneTro.Services
                 else if (result == ExtendedExecutionResult.Allowed)
                 {
                     Debug.WriteLine("StartLocationExtensionSession:  Success.");
-                    this.session = session;
+                    this.session = newSession;
                 }
 
-                session = null;
+                newSession = null;
             }
             catch (Exception ex)
             {
