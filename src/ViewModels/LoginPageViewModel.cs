@@ -153,14 +153,14 @@ namespace ValneTro.ViewModels
                                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                                 {
                                     string data = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                                    ValneTro.Api.ActionStringData j = JsonConvert.DeserializeObject<ValneTro.Api.ActionStringData>(data);
+                                    ValneTro.Api.ActionStringData result = JsonConvert.DeserializeObject<ValneTro.Api.ActionStringData>(data);
 
                                     // The service reports a rejected login as the text "ERROR" in
                                     // the data field, compared here without case or surrounding
                                     // spaces. Any other value is stored as the session token.
-                                    if (j.data.Trim().ToUpper() != "ERROR")
+                                    if (result.data.Trim().ToUpper() != "ERROR")
                                     {
-                                        SettingsService.Instance.LoginToken = j.data;
+                                        SettingsService.Instance.LoginToken = result.data;
                                         _LogoutCommand?.RaiseCanExecuteChanged();
                                         LoginStatusText = "Login ok!";
                                     }
