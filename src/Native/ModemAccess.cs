@@ -67,7 +67,7 @@ namespace ValneTro.Native
             }
 
             // List order is LTE, UMTS, GSM, then CDMA neighbours, with the serving cell last.
-            List<ModemInfo> Cells = new List<ModemInfo>();
+            List<ModemInfo> cells = new List<ModemInfo>();
 
             ModemInfo servingCell = new ModemInfo();
             servingCell.IsNeighbor = false;
@@ -104,7 +104,7 @@ namespace ValneTro.Native
                     // neighbour without one is never matched.
                     neighbour.CellInfoLTE.CellID = null;
                 }
-                Cells.Add(neighbour);
+                cells.Add(neighbour);
             }
 
             if (systemType.HasFlag(RILSYSTEMTYPE.RIL_SYSTEMTYPE_UMTS))
@@ -124,7 +124,7 @@ namespace ValneTro.Native
                 {
                     neighbour.CellInfoUMTS.CellID = null;
                 }
-                Cells.Add(neighbour);
+                cells.Add(neighbour);
             }
 
             if (systemType.HasFlag(RILSYSTEMTYPE.RIL_SYSTEMTYPE_GSM))
@@ -144,7 +144,7 @@ namespace ValneTro.Native
                 {
                     neighbour.CellInfoGSM.CellID = null;
                 }
-                Cells.Add(neighbour);
+                cells.Add(neighbour);
             }
 
             if (systemType.HasFlag(RILSYSTEMTYPE.RIL_SYSTEMTYPE_TDSCDMA))
@@ -165,7 +165,7 @@ namespace ValneTro.Native
                 {
                     neighbour.CellInfoCDMA.CellID = null;
                 }
-                Cells.Add(neighbour);
+                cells.Add(neighbour);
             }
 
             for (int i = 0; i < positionInfo.dwCntC2KMRL; i++)
@@ -181,17 +181,17 @@ namespace ValneTro.Native
                 {
                     neighbour.CellInfoCDMA.CellID = null;
                 }
-                Cells.Add(neighbour);
+                cells.Add(neighbour);
             }
 
             // The serving cell is appended after every neighbour, so it is always the last entry.
             // The list is therefore never empty, even when no system-type flag matched and all its
             // cell infos are null.
-            Cells.Add(servingCell);
+            cells.Add(servingCell);
 
             OnModemInfoGetEvent(new ModemInfoGetEventArgs
             {
-                Cells = Cells,
+                Cells = cells,
                 ModemId = e.Context,
                 SystemType = (RILSYSTEMTYPE)e.PositionInfo.dwSystemType
             });
