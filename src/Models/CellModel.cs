@@ -213,12 +213,12 @@ namespace ValneTro.Models
         public void FromCellDataGSM(GSMCellInfo cellInfo)
         {
             CellType = CellSystemType.GSM;
-            CellID = (uint?)cellInfo.CellID ?? CellID;
-            MCC = (uint?)cellInfo.MCC ?? MCC;
-            MNC = (uint?)cellInfo.MNC ?? MNC;
-            LAC = (uint?)cellInfo.LAC ?? LAC;
-            PCI_PSC_BSID = (uint?)cellInfo.BSID ?? PCI_PSC_BSID;
-            ARFCN = (uint?)cellInfo.ARFCN ?? ARFCN;
+            CellID = cellInfo.CellID ?? CellID;
+            MCC = cellInfo.MCC ?? MCC;
+            MNC = cellInfo.MNC ?? MNC;
+            LAC = cellInfo.LAC ?? LAC;
+            PCI_PSC_BSID = cellInfo.BSID ?? PCI_PSC_BSID;
+            ARFCN = cellInfo.ARFCN ?? ARFCN;
 
             // Only the low 16 bits of the cell ID are shown. For example, 0x0001ABCD shows as
             // 43981.
@@ -270,12 +270,12 @@ namespace ValneTro.Models
         public void FromCellDataUMTS(UMTSCellInfo cellInfo)
         {
             CellType = CellSystemType.UMTS;
-            LAC = (uint?)cellInfo.LAC ?? LAC;
-            PCI_PSC_BSID = (uint?)cellInfo.PSC ?? PCI_PSC_BSID;
-            MCC = (uint?)cellInfo.MCC ?? MCC;
-            MNC = (uint?)cellInfo.MNC ?? MNC;
-            ARFCN = (uint?)cellInfo.UARFCN ?? ARFCN;
-            CellID = (uint?)cellInfo.CellID ?? CellID;
+            LAC = cellInfo.LAC ?? LAC;
+            PCI_PSC_BSID = cellInfo.PSC ?? PCI_PSC_BSID;
+            MCC = cellInfo.MCC ?? MCC;
+            MNC = cellInfo.MNC ?? MNC;
+            ARFCN = cellInfo.UARFCN ?? ARFCN;
+            CellID = cellInfo.CellID ?? CellID;
 
             Cell = "Cell " + (CellID == null ? "UNKNOWN" : ((uint)CellID & 0xFFFF).ToString()) + " - UMTS";
             if (SubSystem != null)
@@ -340,12 +340,12 @@ namespace ValneTro.Models
         public void FromCellDataLTE(LTECellInfo cellInfo)
         {
             CellType = CellSystemType.LTE;
-            PCI_PSC_BSID = (uint?)cellInfo.PCI ?? PCI_PSC_BSID;
-            ARFCN = (uint?)cellInfo.EARFCN ?? ARFCN;
-            CellID = (uint?)cellInfo.CellID ?? CellID;
-            MCC = (uint?)cellInfo.MCC ?? MCC;
-            MNC = (uint?)cellInfo.MNC ?? MNC;
-            LAC = (uint?)cellInfo.TAC ?? LAC;
+            PCI_PSC_BSID = cellInfo.PCI ?? PCI_PSC_BSID;
+            ARFCN = cellInfo.EARFCN ?? ARFCN;
+            CellID = cellInfo.CellID ?? CellID;
+            MCC = cellInfo.MCC ?? MCC;
+            MNC = cellInfo.MNC ?? MNC;
+            LAC = cellInfo.TAC ?? LAC;
 
             // The eNB ID is CellID >> 8 and the local cell is the low 8 bits. For example,
             // 0x01E24005 gives eNB 123456, Cell 5.

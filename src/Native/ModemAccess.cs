@@ -248,13 +248,11 @@ namespace ValneTro.Native
             }
             if (mask.HasFlag(RILPOSITIONINFOLTEPARAMMASK.RIL_PARAM_POSITION_LTE_RSRP))
             {
-                // The cast to int turns the raw value into a signed one. In the default unchecked
-                // context, a value above int.MaxValue would come out negative.
-                lteInfo.RSRP = (int)pos.dwRSRP;
+                lteInfo.RSRP = pos.dwRSRP;
             }
             if (mask.HasFlag(RILPOSITIONINFOLTEPARAMMASK.RIL_PARAM_POSITION_LTE_RSRQ))
             {
-                lteInfo.RSRQ = (int)pos.dwRSRQ;
+                lteInfo.RSRQ = pos.dwRSRQ;
             }
 
             if (mask.HasFlag(RILPOSITIONINFOLTEPARAMMASK.RIL_PARAM_POSITION_LTE_TA))
@@ -297,11 +295,11 @@ namespace ValneTro.Native
             }
             if (mask.HasFlag(RILEUTRAMRLPARAMMASK.RIL_PARAM_EUTRAMRL_RSRP))
             {
-                lteInfo.RSRP = (int)pos.dwRSRP;
+                lteInfo.RSRP = pos.dwRSRP;
             }
             if (mask.HasFlag(RILEUTRAMRLPARAMMASK.RIL_PARAM_EUTRAMRL_RSRQ))
             {
-                lteInfo.RSRQ = (int)pos.dwRSRQ;
+                lteInfo.RSRQ = pos.dwRSRQ;
             }
 
             // Neighbour records always get a timing advance of 0, whatever the mask says; nothing
@@ -464,12 +462,12 @@ namespace ValneTro.Native
 
             if (mask.HasFlag(RILPOSITIONINFOUMTSPARAMMASK.RIL_PARAM_POSITION_UMTS_RSCP))
             {
-                umtsInfo.RSCP = (int)pos.dwRSCP;
+                umtsInfo.RSCP = pos.dwRSCP;
             }
 
             if (mask.HasFlag(RILPOSITIONINFOUMTSPARAMMASK.RIL_PARAM_POSITION_UMTS_ECNO))
             {
-                umtsInfo.ECNO = (int)pos.dwECNO;
+                umtsInfo.ECNO = pos.dwECNO;
             }
 
             if (mask.HasFlag(RILPOSITIONINFOUMTSPARAMMASK.RIL_PARAM_POSITION_UMTS_PATHLOSS))
@@ -517,12 +515,12 @@ namespace ValneTro.Native
 
             if (mask.HasFlag(RILUMTSMRLPARAMMASK.RIL_PARAM_UMTSMRL_RSCP))
             {
-                umtsInfo.RSCP = (int)pos.dwRSCP;
+                umtsInfo.RSCP = pos.dwRSCP;
             }
 
             if (mask.HasFlag(RILUMTSMRLPARAMMASK.RIL_PARAM_UMTSMRL_ECNO))
             {
-                umtsInfo.ECNO = (int)pos.dwECNO;
+                umtsInfo.ECNO = pos.dwECNO;
             }
 
             if (mask.HasFlag(RILUMTSMRLPARAMMASK.RIL_PARAM_UMTSMRL_PATHLOSS))

@@ -93,7 +93,7 @@ namespace ValneTro.Services {
                         row.MCC = (int)cell.CellInfoLTE.MCC;
                         row.MNC = (int)cell.CellInfoLTE.MNC;
                         row.LAC = (int)cell.CellInfoLTE.TAC;
-                        row.CID = (uint)cell.CellInfoLTE.CellID;
+                        row.CID = cell.CellInfoLTE.CellID;
                         row.Signal = (int)cell.CellInfoLTE.RSRP;
                         row.ARFCN = cell.CellInfoLTE.EARFCN;
                         row.PCI = cell.CellInfoLTE.PCI;
@@ -120,7 +120,7 @@ namespace ValneTro.Services {
                         row.MCC = (int)cell.CellInfoUMTS.MCC;
                         row.MNC = (int)cell.CellInfoUMTS.MNC;
                         row.LAC = (int)cell.CellInfoUMTS.LAC;
-                        row.CID = (uint)cell.CellInfoUMTS.CellID;
+                        row.CID = cell.CellInfoUMTS.CellID;
                         row.Signal = (int)cell.CellInfoUMTS.RSCP;
                         row.ARFCN = cell.CellInfoUMTS.UARFCN;
                         row.PCI = cell.CellInfoUMTS.PSC;

@@ -112,7 +112,7 @@ namespace ValneTro.Services
             {
                 // The 900 ms and 100 ms waits give a loop of about one second. GetModemInfo runs
                 // 100 ms after the reg-status requests go out.
-                Task.Run(async () => await Task.Delay((int)900)).Wait();
+                Task.Run(async () => await Task.Delay(900)).Wait();
 
                 if (RilApiWorks)
                 {
@@ -129,7 +129,7 @@ namespace ValneTro.Services
                     }
                 }
 
-                Task.Run(async () => await Task.Delay((int)100)).Wait();
+                Task.Run(async () => await Task.Delay(100)).Wait();
 
                 _modem.GetModemInfo();
             }
@@ -212,7 +212,7 @@ namespace ValneTro.Services
             uint cntRec = (uint)(size / Marshal.SizeOf<RILOPERATORINFO>());
             RILOPERATORINFO[] result = new RILOPERATORINFO[cntRec];
 
-            for (int i = 0; i < (uint)cntRec; i++)
+            for (int i = 0; i < cntRec; i++)
             {
                 RILOPERATORINFO oi = Marshal.PtrToStructure<RILOPERATORINFO>(ip);
                 result[i] = oi;
@@ -253,7 +253,7 @@ namespace ValneTro.Services
                             default:
                                 // Kind 0 falls back without logging. Any other unknown kind is
                                 // logged and then given the generic name.
-                                if ((int)rat.Union1.dwGsmKind != 0)
+                                if (rat.Union1.dwGsmKind != 0)
                                 {
                                     HockeyClient.Current.TrackEvent($"Unkown GSM type: {rat.Union1.dwGsmKind}");
                                 }
@@ -276,7 +276,7 @@ namespace ValneTro.Services
                             case RILUMTSKIND.RIL_UMTSKIND_UMTS:
                                 return "UMTS";
                             default:
-                                if ((int)rat.Union1.dwUmtsKind != 0)
+                                if (rat.Union1.dwUmtsKind != 0)
                                 {
                                     HockeyClient.Current.TrackEvent($"Unkown UMTS type: {rat.Union1.dwUmtsKind}");
                                 }
@@ -293,7 +293,7 @@ namespace ValneTro.Services
                                 return "LTE-A";
                             case RILLTEKIND.RIL_LTEKIND_Unknown3:
                             default:
-                                if ((int)rat.Union1.dwLteKind != 0)
+                                if (rat.Union1.dwLteKind != 0)
                                 {
                                     HockeyClient.Current.TrackEvent($"Unkown LTE type: {rat.Union1.dwLteKind}");
                                 }
