@@ -257,8 +257,7 @@ namespace ValneTro.Services
                     // OpenIfExists together with writing at file.Size appends to the hour's file
                     // instead of overwriting it.
                     StorageFile sampleFile = await SaveFolder.CreateFileAsync(fileName, CreationCollisionOption.OpenIfExists);
-                    var picked = await sampleFile.OpenAsync(FileAccessMode.ReadWrite);
-                    using IRandomAccessStream file = picked;
+                    using IRandomAccessStream file = await sampleFile.OpenAsync(FileAccessMode.ReadWrite);
                     using DataWriter writer = new DataWriter(file.GetOutputStreamAt(file.Size));
                     foreach (string cellline in cells)
                     {

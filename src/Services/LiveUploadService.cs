@@ -63,8 +63,7 @@ namespace ValneTro.Services
                 lastUpload = DateTime.Now;
 
                 List<UploadData> toUpload = rows.Select(up =>
-                {
-                    var result = new UploadData()
+                    new UploadData()
                     {
                         id = up.Id,
                         radio = up.RadioId,
@@ -87,9 +86,7 @@ namespace ValneTro.Services
                         type = up.System,
                         timestamp = up.Date.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss"),
                         phone = App.PhoneModelString
-                    };
-                    return result;
-                }).ToList();
+                    }).ToList();
 
                 // The extra entry carries only the hash. Since nulls are ignored when serialising,
                 // it goes out as an object holding just that field.

@@ -100,7 +100,6 @@ namespace ValneTro.Services
 
         private void Modem_ModemInfoGetEvent(object sender, Native.ModemInfoGetEventArgs e)
         {
-            var cidsl = e.Cells;
             var ModemId = e.ModemId;
             var content = "";
 
@@ -113,7 +112,7 @@ namespace ValneTro.Services
 
             // The first non-neighbour entry is taken as the serving cell. If every cell in the
             // list is a neighbour, or the list is empty, pcell is null and the toast says so.
-            var pcell =cidsl.FirstOrDefault(n=>!n.IsNeighbor);
+            var pcell = e.Cells.FirstOrDefault(n=>!n.IsNeighbor);
 
             // The operator name and subsystem are only added when the RIL API works and has a
             // registration status for this modem.

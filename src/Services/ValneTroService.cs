@@ -184,20 +184,20 @@ namespace ValneTro.Services
                     RilRegStatuses[modemIndex] = Marshal.PtrToStructure<RILREGSTATUSINFO>(lpData);
                     break;
                 case RilCommand.SignalQuality:
-                    RILSIGNALQUALITY tmp = Marshal.PtrToStructure<RILSIGNALQUALITY>(lpData);
+                    Marshal.PtrToStructure<RILSIGNALQUALITY>(lpData);
 
                     break;
                 case RilCommand.PositionInfo:
-                    RILPOSITIONINFO_V2 pos = Marshal.PtrToStructure<RILPOSITIONINFO_V2>(lpData);
+                    Marshal.PtrToStructure<RILPOSITIONINFO_V2>(lpData);
                     break;
                 case RilCommand.OperatorList:
                     getRILOPERATORINFO(lpData, cbData);
                     break;
                 case RilCommand.RadioConfiguration:
-                    uint lte = Marshal.PtrToStructure<uint>(lpData);
+                    Marshal.PtrToStructure<uint>(lpData);
                     break;
                 case RilCommand.SystemSelectionPrefs:
-                    RILSYSTEMSELECTIONPREFS_V2 imei = Marshal.PtrToStructure<RILSYSTEMSELECTIONPREFS_V2>(lpData);
+                    Marshal.PtrToStructure<RILSYSTEMSELECTIONPREFS_V2>(lpData);
                     break;
                 default:
                     break;
@@ -214,8 +214,7 @@ namespace ValneTro.Services
 
             for (int i = 0; i < cntRec; i++)
             {
-                RILOPERATORINFO oi = Marshal.PtrToStructure<RILOPERATORINFO>(ip);
-                result[i] = oi;
+                result[i] = Marshal.PtrToStructure<RILOPERATORINFO>(ip);
                 ip = new IntPtr(ip.ToInt64() + Marshal.SizeOf<RILOPERATORINFO>());
             }
 

@@ -141,10 +141,9 @@ namespace ValneTro.ViewModels
                         {
                             var url = ValneTro.Api.ApiMethods.ServiceAddress("https://api.valnetro.net/v4/json?action=login");
                             var values = new Dictionary<string, string>();
-                            var json = new SentLoginData(new LoginRequestData(Username, Password));
                             // The request body is form-encoded with a single field named "json"
                             // that holds the serialized login data.
-                            values.Add("json", JsonConvert.SerializeObject(json));
+                            values.Add("json", JsonConvert.SerializeObject(new SentLoginData(new LoginRequestData(Username, Password))));
                             var content = new FormUrlEncodedContent(values);
                             try
                             {
