@@ -8,7 +8,7 @@ namespace ValneTro.Native
     /// <summary>
     /// Holds one LTE cell reading. A null field means the modem did not report that value.
     /// </summary>
-    public class LTECellInfo : Object
+    public class LTECellInfo
     {
         #region LTE CELL INFORMATION
         /// <summary>
@@ -68,7 +68,7 @@ namespace ValneTro.Native
     /// <summary>
     /// Holds one UMTS cell reading. Null fields were not reported by the modem.
     /// </summary>
-    public class UMTSCellInfo : Object
+    public class UMTSCellInfo
     {
         #region UMTS CELL INFORMATION
         /// <summary>
@@ -147,7 +147,7 @@ namespace ValneTro.Native
     /// <summary>
     /// Holds one GSM cell reading. Null fields were not reported by the modem.
     /// </summary>
-    public class GSMCellInfo : Object
+    public class GSMCellInfo
     {
         /// <summary>
         /// GSM: Mobile Country Code
@@ -205,7 +205,7 @@ namespace ValneTro.Native
     /// <summary>
     /// Holds one CDMA cell reading. Only the cell ID is carried.
     /// </summary>
-    public class CDMACellInfo : Object
+    public class CDMACellInfo
     {
         /// <summary>
         /// CDMA: Cell ID
@@ -218,7 +218,7 @@ namespace ValneTro.Native
     /// One cell seen by a modem, with a slot for each radio technology. Any slot can be null, so
     /// callers check each one before reading it.
     /// </summary>
-    public class ModemInfo : Object
+    public class ModemInfo
     {
         public LTECellInfo CellInfoLTE = null;
         public UMTSCellInfo CellInfoUMTS = null;
