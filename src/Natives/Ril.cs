@@ -298,16 +298,16 @@ namespace ValneTro.Natives
         /// how many leading entries are valid; entries past that count hold leftover data and must
         /// be ignored.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 15, ArraySubType = UnmanagedType.Struct)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_GSMPOS_COUNT_OF_NMR, ArraySubType = UnmanagedType.Struct)]
         public RILGSMNMR[] rgNMR;
 
         public uint dwCntUMTSMRL;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 15, ArraySubType = UnmanagedType.Struct)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_UMTSPOS_COUNT_OF_MRL, ArraySubType = UnmanagedType.Struct)]
         public RILUMTSMRL[] ruMRL;
         public uint dwCntEUTRAMRL;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 15, ArraySubType = UnmanagedType.Struct)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_EUTRAPOS_COUNT_OF_MRL, ArraySubType = UnmanagedType.Struct)]
         public RILEUTRAMRL[] reMRL;
         public uint dwCntC2KMRL;
 
@@ -315,7 +315,7 @@ namespace ValneTro.Natives
         /// The CDMA list holds 12 slots, not 15 like the others; the size must match the native
         /// layout exactly or every field after it is misread.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 12, ArraySubType = UnmanagedType.Struct)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_C2KPOS_COUNT_OF_MRL, ArraySubType = UnmanagedType.Struct)]
         public RILC2KMRL[] rc2kMRL;
             
     }
@@ -338,24 +338,24 @@ namespace ValneTro.Natives
         /// Field order and SizeConst values fix the offsets of everything below; reordering or
         /// resizing any array shifts the LTE and CDMA data.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 15, ArraySubType = UnmanagedType.Struct)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_GSMPOS_COUNT_OF_NMR, ArraySubType = UnmanagedType.Struct)]
         public RILGSMNMR[] rgNMR;
 
         public uint dwCntUMTSMRL;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 15, ArraySubType = UnmanagedType.Struct)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_UMTSPOS_COUNT_OF_MRL, ArraySubType = UnmanagedType.Struct)]
         public RILUMTSMRL[] ruMRL;
         public uint dwCntTDSCDMAMRL;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 15, ArraySubType = UnmanagedType.Struct)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_TDSCDMAPOS_COUNT_OF_MRL, ArraySubType = UnmanagedType.Struct)]
         public RILTDSCDMAMRL[] rtMRL;
         public uint dwCntEUTRAMRL;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 15, ArraySubType = UnmanagedType.Struct)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_EUTRAPOS_COUNT_OF_MRL, ArraySubType = UnmanagedType.Struct)]
         public RILEUTRAMRL[] reMRL;
         public uint dwCntC2KMRL;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 12, ArraySubType = UnmanagedType.Struct)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_C2KPOS_COUNT_OF_MRL, ArraySubType = UnmanagedType.Struct)]
         public RILC2KMRL[] rc2kMRL;
     }
 

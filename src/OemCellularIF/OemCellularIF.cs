@@ -82,23 +82,23 @@ namespace OemCellularIF
         /// Always 15 slots inline. Only the first dwCntGSMNMR entries are filled, so a count above
         /// 15 cannot be indexed.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst=15)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst=ValneTro.Natives.NativeConstants.MAX_GSMPOS_COUNT_OF_NMR)]
         public OemCellularIF.RILGSMNMR[] rgNMR;
         public uint dwCntUMTSMRL;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst=15)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst=ValneTro.Natives.NativeConstants.MAX_UMTSPOS_COUNT_OF_MRL)]
         public OemCellularIF.RILUMTSMRL[] ruMRL;
         public uint dwCntTDSCDMAMRL;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst=15)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst=ValneTro.Natives.NativeConstants.MAX_TDSCDMAPOS_COUNT_OF_MRL)]
         public OemCellularIF.RILTDSCDMAMRL[] rtMRL;
         public uint dwCntEUTRAMRL;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst=15)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst=ValneTro.Natives.NativeConstants.MAX_EUTRAPOS_COUNT_OF_MRL)]
         public OemCellularIF.RILEUTRAMRL[] reMRL;
         public uint dwCntC2KMRL;
         /// <summary>
         /// Only 12 slots here, unlike the 15 in the other neighbour lists. Loops over this list
         /// must be bounded by 12.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst=12)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst=ValneTro.Natives.NativeConstants.MAX_C2KPOS_COUNT_OF_MRL)]
         public OemCellularIF.RILC2KMRL[] rc2kMRL;
     }
 
