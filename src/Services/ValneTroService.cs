@@ -37,8 +37,7 @@ namespace ValneTro.Services
 
         /// <summary>
         /// Members are sent to the RIL as the user context of a request and cast back in
-        /// rilResultCallback, so their order fixes their numbers. RegStatus must stay first (0) for
-        /// the polling loop.
+        /// rilResultCallback, which picks the structure to read by them.
         /// </summary>
         public enum RilCommand
         {
@@ -118,10 +117,8 @@ namespace ValneTro.Services
                 {
                     foreach (var item in hRils)
                     {
-                        // The user context 0 comes back in rilResultCallback as RilCommand value
-                        // 0, which is RegStatus. Reordering RilCommand would send these results to
-                        // another case.
-                        int hr = NativeMethods.RIL_GetCurrentRegStatus(item, new IntPtr(0), 0);
+                        // The user context comes back in rilResultCallback as RilCommand.RegStatus.
+                        int hr = NativeMethods.RIL_GetCurrentRegStatus(item, new IntPtr((int)RilCommand.RegStatus), 0);
                         if (hr != 0)
                         {
                             HockeyClient.Current.TrackEvent($"RIL get reg status for modem failed: HRESULT {hr}");
@@ -168,9 +165,9 @@ namespace ValneTro.Services
                 return;
             }
 
-            // Only result code 1 counts as success. Any other code is logged and lpData is not
+            // Only RIL_RESULT_OK counts as success. Any other code is logged and lpData is not
             // read.
-            if (dwCode != 1u)
+            if (dwCode != (uint)RILFUNCTIONRESULTS.RIL_RESULT_OK)
             {
                 HockeyClient.Current.TrackEvent($"RIL result failed: {(RILFUNCTIONRESULTS)dwCode}");
                 return;
